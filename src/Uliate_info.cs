@@ -1,0 +1,11 @@
+namespace IxsaZa
+{
+    /// <summary>
+    /// 得意先ごとの売掛残
+    /// </summary>
+    public class Uliate_info
+    {
+        public string cust_id;
+        public decimal sum_nk;
+    }
+}
