@@ -507,7 +507,11 @@ namespace IxsaZa
 
                     //数値データを書式設定して再設定
                     //小数点以下2桁までしか有効としない
-                    dgv[e.ColumnIndex, e.RowIndex].Value = string.Format("{0:#,##0.##}", Convert.ToDecimal(checkStr));
+                    // Mono raises CellValueChanged for an equal value too, so only a changed text
+                    // is written back; otherwise this handler would call itself without end.
+                    string formatted = string.Format("{0:#,##0.##}", Convert.ToDecimal(checkStr));
+                    if (!formatted.Equals(dgv[e.ColumnIndex, e.RowIndex].Value))
+                        dgv[e.ColumnIndex, e.RowIndex].Value = formatted;
 
                 }
                 if (e.ColumnIndex == 5)
@@ -529,16 +533,16 @@ namespace IxsaZa
                     {
                         return;
                     }
-                    if (checkStr.Equals(""))
-                    {
-                        dgv[e.ColumnIndex, e.RowIndex].Value = checkStr;
-                    }
-                    else
+                    if (!checkStr.Equals(""))
                     {
                         //数値データを書式設定して再設定
                         //小数点以下0桁までしか有効としない
-                        dgv[e.ColumnIndex, e.RowIndex].Value = string.Format("{0:#,##0}", Convert.ToDecimal(checkStr));
-
+                        checkStr = string.Format("{0:#,##0}", Convert.ToDecimal(checkStr));
+                    }
+                    // Written back only when changed, as above.
+                    if (!checkStr.Equals(dgv[e.ColumnIndex, e.RowIndex].Value))
+                    {
+                        dgv[e.ColumnIndex, e.RowIndex].Value = checkStr;
                     }
                     cal_Kin();
                 }

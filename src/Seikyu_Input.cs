@@ -1138,8 +1138,12 @@ namespace IxsaZa
                         return;
                     }
 
-                    // Reformats the edited cell, e.g. 1234.5 becomes "1,234.5".
-                    DGV[e.ColumnIndex, e.RowIndex].Value = String.Format("{0:#,##0.##}", Convert.ToDecimal(value));
+                    // Reformats the edited cell, e.g. 1234.5 becomes "1,234.5". Mono raises
+                    // CellValueChanged for an equal value too, so only a changed text is written
+                    // back; otherwise this handler would call itself without end.
+                    String formatted = String.Format("{0:#,##0.##}", Convert.ToDecimal(value));
+                    if (!formatted.Equals(DGV[e.ColumnIndex, e.RowIndex].Value))
+                        DGV[e.ColumnIndex, e.RowIndex].Value = formatted;
                 }
 
                 if (e.ColumnIndex == 5) //金額
@@ -1160,13 +1164,14 @@ namespace IxsaZa
                         return;
                     }
 
-                    if (value.Equals(""))
+                    if (!value.Equals(""))
+                    {
+                        value = String.Format("{0:#,##0}", Convert.ToDecimal(value));
+                    }
+                    // Written back only when changed, as above.
+                    if (!value.Equals(DGV[e.ColumnIndex, e.RowIndex].Value))
                     {
                         DGV[e.ColumnIndex, e.RowIndex].Value = value;
-                    }
-                    else
-                    {
-                        DGV[e.ColumnIndex, e.RowIndex].Value = String.Format("{0:#,##0}", Convert.ToDecimal(value));
                     }
 
                     //小計乗算

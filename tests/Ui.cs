@@ -96,6 +96,19 @@ namespace IxsaZa.Tests
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
+        /// <summary>Types into a grid cell as the user does: the cell becomes current, then gets the text.</summary>
+        protected static void Type(DataGridView grid, int column, int row, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid[column, row].Value = text;
+        }
+
+        /// <summary>Raises Leave, as moving the focus away from the control does.</summary>
+        protected static void Leave(Control control)
+        {
+            Call(control, "OnLeave", EventArgs.Empty);
+        }
+
         /// <summary>Opens a menu entry of MENU by its button name and returns the form it shows.</summary>
         protected static Form Open(ParentMenu pm, string button, string form)
         {
