@@ -42,7 +42,7 @@ namespace IxsaZa.Tests
             DataManage.DataSource = DataFile;
             foreach (string sql in new FirstDB().getFirstDa()) DataManage.SQLiteExecuteNonQuery(sql);
             if (company)
-                Exec("insert into m_company (company_id, company_name, addr1, tel, fax, prt_flg, kin_typ, kouza, yobi_1) values ('A001', '自社', '〒100', '03', '', '1', '0', '123', '0.1')");
+                Exec("insert into m_company (company_id, company_name, addr1, tel, fax, prt_flg, bkname, stname, kin_typ, kouza, yobi_1) values ('A001', '自社', '〒100', '03', '', '1', 'みずほ', '本店', '0', '123', '0.1')");
             foreach (string c in customers)
             {
                 string[] p = c.Split(',');
