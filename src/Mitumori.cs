@@ -100,6 +100,8 @@ namespace IxsaZa
                 setActive(newForm.Name);
                 // mtsu_Info is assigned only when this form opens the input form itself, so this
                 // branch relies on that earlier open to have set it.
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                mtsu_Info = (Mitsumori_Input)Array.Find(this.MdiParent.MdiChildren, c => c.Name == newForm.Name);
                 mtsu_Info.setNull_MitINfo();
             }
             //フォームを開かれていない場合
@@ -304,6 +306,8 @@ namespace IxsaZa
                 // before it is activated.
                 newForm.Dispose();
                 //見積画面に見積情報を表示
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                mtsu_Info = (Mitsumori_Input)Array.Find(this.MdiParent.MdiChildren, c => c.Name == newForm.Name);
                 mtsu_Info.getMituInfo(mitNo);
                 setActive(newForm.Name);
 

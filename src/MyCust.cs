@@ -69,6 +69,8 @@ namespace IxsaZa
             {
                 f.Dispose();
                 this.setActive(f.Name);
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                myCustInfo = (MyCustInput)Array.Find(this.MdiParent.MdiChildren, c => c.Name == f.Name);
                 myCustInfo.setNull_CustInfo();
             }
             else
@@ -371,6 +373,8 @@ namespace IxsaZa
             if (IsExistMdiChild(lform.Name, this.MdiParent))
             {
                 lform.Dispose();
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                myCustInfo = (MyCustInput)Array.Find(this.MdiParent.MdiChildren, c => c.Name == lform.Name);
                 myCustInfo.getCust_Info(code);
                 this.setActive(lform.Name);
 

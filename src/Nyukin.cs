@@ -148,6 +148,8 @@ namespace IxsaZa
                 w_frm.Dispose();
                 setActive(w_frm.Name);
                 // Resets the open form for a new entry instead of opening a second one.
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                nyukinInfo = (Nyukin_Keshi)Array.Find(this.MdiParent.MdiChildren, c => c.Name == w_frm.Name);
                 nyukinInfo.setDefaltInfo();
                 return;
             }
@@ -203,6 +205,8 @@ namespace IxsaZa
             {
                 w_frm.Dispose();
                 // Loads the payment into the open form before bringing it to the front.
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                nyukinInfo = (Nyukin_Keshi)Array.Find(this.MdiParent.MdiChildren, c => c.Name == w_frm.Name);
                 nyukinInfo.getNyukinInfo(Nk_no);
                 setActive(w_frm.Name);
                 return;

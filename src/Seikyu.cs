@@ -100,6 +100,8 @@ namespace IxsaZa
             {
                 Form.Dispose();
                 setActive(Form.Name);
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                sei_Info = (Seikyu_Input)Array.Find(this.MdiParent.MdiChildren, c => c.Name == Form.Name);
                 sei_Info.setNkinOK("0");
                 sei_Info.setNull_seiInfo();
             }
@@ -239,6 +241,8 @@ namespace IxsaZa
             else
             {
                 Form.Dispose();
+                // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
+                sei_Info = (Seikyu_Input)Array.Find(this.MdiParent.MdiChildren, c => c.Name == Form.Name);
                 sei_Info.getSeiInfo(sei_no);
                 setActive(Form.Name);
             }

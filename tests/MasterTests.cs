@@ -70,6 +70,12 @@ namespace IxsaZa.Tests
 
             Assert.Equal(new[] { "得意先を登録してください。" }, Answer(() => entry.Close()));
             Assert.False(entry.IsDisposed);
+
+            // 新規登録 in the list clears the entry form that the start opened.
+            Find<TextBox>(entry, "TB_cust_name").Text = "途中";
+            Find<Button>(Open(pm, "CUST", "MyCust"), "BT_Insert").PerformClick();
+            Assert.Same(entry, Child(pm, "MyCustInput"));
+            Assert.Equal("", Find<TextBox>(entry, "TB_cust_name").Text);
         }
 
         [Fact]
