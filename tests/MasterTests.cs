@@ -14,9 +14,15 @@ namespace IxsaZa.Tests
             Find<Button>(list, "BT_Insert").PerformClick();
             Form entry = Child(pm, "MyCustInput");
 
-            Find<TextBox>(entry, "TB_cust_id").Text = "2";
+            Find<TextBox>(entry, "TB_cust_id").Text = "1";
+            Find<TextBox>(entry, "TB_cust_name").Text = "重複";
             Find<TextBox>(entry, "TB_nyukin").Text = "1";
             Find<TextBox>(entry, "TB_nyukinD").Text = "31";
+            Assert.Equal(new[] { "データファイルに異常が発生しました。" }, Answer(() => Find<Button>(entry, "BT_OK").PerformClick()));
+            Assert.Equal("山田商店", Scalar("select cust_name from m_cust where cust_id = '1'"));
+            Find<TextBox>(entry, "TB_cust_name").Text = "";
+
+            Find<TextBox>(entry, "TB_cust_id").Text = "2";
             Assert.Equal(new[] { "得意先名を入力してください。" }, Answer(() => Find<Button>(entry, "BT_OK").PerformClick()));
             Find<TextBox>(entry, "TB_cust_name").Text = "佐藤商事";
             Find<TextBox>(entry, "TB_nyukinD").Text = "末";

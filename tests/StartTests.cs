@@ -42,6 +42,11 @@ namespace IxsaZa.Tests
             Assert.Equal(new[] { "保存先を入力してください。" }, Answer(() => Find<Button>(folder, "BT_OK").PerformClick()));
             Assert.False(File.Exists(DataFile));
 
+            Find<TextBox>(folder, "TB_File").Text = "/nonexistent-folder/data.db";
+            Assert.Equal(new[] { "データファイルに異常が発生しました。" }, Answer(() => Find<Button>(folder, "BT_OK").PerformClick()));
+            Assert.Same(folder, Child(pm, "DataFolder"));
+            Assert.Null(Child(pm, "MENU"));
+
             Find<TextBox>(folder, "TB_File").Text = DataFile;
             Answer(() => Find<Button>(folder, "BT_OK").PerformClick());
             Assert.True(File.Exists(DataFile));
