@@ -268,11 +268,12 @@ namespace IxsaZa
                     // looks only at payments numbered below this one.
                     TB_NK_no.Text = sdr["nk_no"].ToString();
 
-                    //最初の「顧客」を表示する
-                    DataRowView selectedRow = (DataRowView)DL_cust_id.Items[0];
+                    //選択中の「顧客」
+                    DataRowView selectedRow = (DataRowView)DL_cust_id.Items[DL_cust_id.SelectedIndex];
                     // Selecting the customer reloads the grid through SelectedIndexChanged only
-                    // when the index actually changes. If the customer is already selected at
-                    // index 0, no event fires, so the grid is loaded directly below.
+                    // when the index actually changes. If the customer is already selected, as
+                    // when this form shows another payment of the same customer, no event
+                    // fires, so the grid is loaded directly below.
                     setCustID(sdr["cust_id"].ToString());
                     if (selectedRow["ID"].Equals(sdr["cust_id"].ToString()))
                     {

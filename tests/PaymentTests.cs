@@ -98,6 +98,26 @@ namespace IxsaZa.Tests
         }
 
         [Fact]
+        public void ReopenedPaymentCarriesTheAdvanceOfTheOneBefore()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            NewData(true, "1,山田商店,0", "2,佐藤商事,0");
+            AddPayment(1, "2", today, 1300, 0, 0, 300);
+            AddPayment(2, "2", today, 700);
+            ParentMenu pm = Start();
+            Form list = Open(pm, "NYUKIN", "Nyukin");
+            Find<Button>(list, "BT_serch").PerformClick();
+            ListView lv = Find<ListView>(list, "listView1");
+            foreach (string no in new[] { "1", "2" })
+            {
+                lv.Items.Cast<ListViewItem>().First(i => i.Text == no).Selected = true;
+                Call(lv, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+            }
+            Form pay = Child(pm, "Nyukin_Keshi");
+            Assert.Equal("2|300|700|1,000", Texts(pay, "TB_NK_no", "TB_zen_zan", "TB_nyukin", "TB_sum_nyukin"));
+        }
+
+        [Fact]
         public void ListShowsAmountsAndDeleteReleasesTheInvoices()
         {
             string today = DateTime.Today.ToString("yyyyMMdd");
