@@ -89,6 +89,8 @@ namespace IxsaZa
 
             TB_mt_no.Text = "";
             TB_sei_no.Text = "";
+            // A new invoice is not paid, so printing it saves it first.
+            COMP_FLG = "";
             TB_kenmei.Text = "";
             CB_PrintBk.Checked = false;
             TB_tanto.Text = "担当：";

@@ -126,6 +126,14 @@ namespace IxsaZa.Tests
             Assert.IsType<CR_SeiKyu>(report);
             Assert.Equal("1|みずほ　本店|普通　123", string.Join("|", new[] { "koza_prt_flg", "koza_bkname", "koza_no" }.Select(c => report.DataSource.Tables["MT01"].Rows[0][c])));
             Assert.Equal(DBNull.Value, Scalar("select up_date from t_sei_h"));
+
+            // A new invoice in the same window is unlocked and saved when printed.
+            Find<Button>(list, "BT_Insert").PerformClick();
+            Assert.True(Find<Button>(invoice, "BT_OK").Enabled);
+            Assert.False(Find<Label>(invoice, "LB_nk_FLG").Visible);
+            Answer(() => Find<Button>(invoice, "BT_print").PerformClick());
+            Assert.Equal(2L, Scalar("select count(*) from t_sei_h"));
+            Assert.Equal("000004", Find<TextBox>(invoice, "TB_sei_no").Text);
         }
 
         [Fact]
