@@ -88,8 +88,10 @@ namespace IxsaZa.Tests
             Assert.Equal("125", Find<TextBox>(invoice, "TB_zei_sum").Text);
             Assert.Equal("1,381", Find<TextBox>(invoice, "TB_Kin_sum").Text);
 
-            Type(grid, 3, 0, "");
-            grid[5, 0].Value = null;
+            Type(grid, 5, 1, "1000");
+            Assert.Equal("2,256|225|2,481", string.Join("|", new[] { "TB_skei", "TB_zei_sum", "TB_Kin_sum" }.Select(n => Find<TextBox>(invoice, n).Text)));
+            Type(grid, 5, 0, "");
+            Type(grid, 5, 1, "");
             Assert.Equal(new[] { "明細を入力してください。" }, Answer(() => Find<Button>(invoice, "BT_OK").PerformClick()));
         }
 

@@ -90,6 +90,11 @@ namespace IxsaZa.Tests
             Assert.Equal("1,381", Find<TextBox>(quote, "TB_Kin_sum").Text);
             cust.SelectedIndex = 2;
             Assert.Equal("126", tax.Text);
+
+            // An amount typed without quantity and price counts as it is.
+            Type(grid, 5, 1, "1000");
+            Assert.Equal("1,000", grid[5, 1].Value);
+            Assert.Equal("2,256|226|2,482", string.Join("|", new[] { "TB_skei", "TB_zei_sum", "TB_Kin_sum" }.Select(n => Find<TextBox>(quote, n).Text)));
         }
 
         [Fact]
