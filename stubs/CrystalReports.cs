@@ -13,12 +13,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 {
     public class Section
     {
-        public Section(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
     }
 
     public class ReportDefinition
@@ -27,8 +21,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         // report footer and page footer.
         private readonly List<Section> sections = new List<Section>
         {
-            new Section("Section1"), new Section("Section2"), new Section("Section3"),
-            new Section("Section4"), new Section("Section5")
+            new Section(), new Section(), new Section(), new Section(), new Section()
         };
 
         public List<Section> Sections
@@ -55,8 +48,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         /// <summary>The data set given to SetDataSource; null until then.</summary>
         public DataSet DataSource { get; private set; }
 
-        public bool IsLoaded { get; private set; }
-
         public void SetDataSource(DataSet dataSet)
         {
             DataSource = dataSet;
@@ -65,7 +56,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         /// <summary>Readies the engine; the stand-in has no layout to read.</summary>
         public void Load()
         {
-            IsLoaded = true;
         }
     }
 
