@@ -24,11 +24,6 @@ namespace IxsaZa.Tests
             Exec("insert into t_sei_d (sei_no, md_no, item_name, suryo, tanka, kazei, row_kin) values (" + no + ", 0, '品', 1, " + total + ", 1, " + total + ")");
         }
 
-        private static ReportDocument Printed(ParentMenu pm)
-        {
-            return (ReportDocument)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Field(Child(pm, "Print_Form"), "crystalReportViewer1")).ReportSource;
-        }
-
         [Fact]
         public void InvoiceTakesOverAQuoteAndIsSavedAndReopened()
         {
@@ -45,7 +40,7 @@ namespace IxsaZa.Tests
             Leave(quoteNo);
             Assert.Equal("000005", quoteNo.Text);
             Assert.Equal(1, Find<ComboBox>(invoice, "DL_cust_id").SelectedIndex);
-            Assert.Equal("佐藤商事|工事|0.08|3,500|200|500|3,200", string.Join("|", new[] { "TB_cust_name", "TB_kenmei", "TB_zei", "TB_skei", "TB_zei_sum", "TB_nebiki", "TB_Kin_sum" }.Select(n => Find<TextBox>(invoice, n).Text)));
+            Assert.Equal("佐藤商事|工事|0.08|3,500|200|500|3,200", Texts(invoice, "TB_cust_name", "TB_kenmei", "TB_zei", "TB_skei", "TB_zei_sum", "TB_nebiki", "TB_Kin_sum"));
             Assert.Equal("工賃|1|1,000|False|1,000", string.Join("|", new[] { 0, 1, 3, 4, 5 }.Select(c => grid[c, 1].Value)));
             DateTime next = DateTime.Today.AddMonths(1);
             Assert.Equal(new DateTime(next.Year, next.Month, DateTime.DaysInMonth(next.Year, next.Month)), Find<DateTimePicker>(invoice, "DT_pay_kigen").Value.Date);
@@ -63,7 +58,7 @@ namespace IxsaZa.Tests
             Call(lv, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
             invoice = Child(pm, "Seikyu_Input");
             grid = Find<DataGridView>(invoice, "DGV_mitsumo");
-            Assert.Equal("000001|000005|佐藤商事|3,200", string.Join("|", new[] { "TB_sei_no", "TB_mt_no", "TB_cust_name", "TB_Kin_sum" }.Select(n => Find<TextBox>(invoice, n).Text)));
+            Assert.Equal("000001|000005|佐藤商事|3,200", Texts(invoice, "TB_sei_no", "TB_mt_no", "TB_cust_name", "TB_Kin_sum"));
             Assert.False(Find<TextBox>(invoice, "TB_mt_no").Enabled);
             Assert.Equal("部材|2.5|1,000|True|2,500", string.Join("|", new[] { 0, 1, 3, 4, 5 }.Select(c => grid[c, 0].Value)));
             Answer(() => Find<Button>(invoice, "BT_OK").PerformClick());
@@ -89,7 +84,7 @@ namespace IxsaZa.Tests
             Assert.Equal("1,381", Find<TextBox>(invoice, "TB_Kin_sum").Text);
 
             Type(grid, 5, 1, "1000");
-            Assert.Equal("2,256|225|2,481", string.Join("|", new[] { "TB_skei", "TB_zei_sum", "TB_Kin_sum" }.Select(n => Find<TextBox>(invoice, n).Text)));
+            Assert.Equal("2,256|225|2,481", Texts(invoice, "TB_skei", "TB_zei_sum", "TB_Kin_sum"));
             Type(grid, 5, 0, "");
             Type(grid, 5, 1, "");
             Assert.Equal(new[] { "明細を入力してください。" }, Answer(() => Find<Button>(invoice, "BT_OK").PerformClick()));

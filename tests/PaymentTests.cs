@@ -25,11 +25,6 @@ namespace IxsaZa.Tests
             grid.EndEdit();
         }
 
-        private static string Texts(Form form, params string[] names)
-        {
-            return string.Join("|", names.Select(n => Find<TextBox>(form, n).Text));
-        }
-
         private static void Amount(Form form, string name, string text)
         {
             TextBox box = Find<TextBox>(form, name);

@@ -64,7 +64,7 @@ namespace IxsaZa.Tests
             Assert.Equal(1, Find<ComboBox>(quote, "DL_cust_id").SelectedIndex);
             Assert.Equal("部材|2.5|1,000|True|2,500", string.Join("|", new[] { 0, 1, 3, 4, 5 }.Select(c => grid[c, 0].Value)));
             Assert.Equal(false, grid[4, 1].Value);
-            Assert.Equal("3,500|250|500|3,250", string.Join("|", new[] { "TB_skei", "TB_zei_sum", "TB_nebiki", "TB_Kin_sum" }.Select(n => Find<TextBox>(quote, n).Text)));
+            Assert.Equal("3,500|250|500|3,250", Texts(quote, "TB_skei", "TB_zei_sum", "TB_nebiki", "TB_Kin_sum"));
             Find<TextBox>(quote, "TB_kenmei").Text = "工事2";
             Answer(() => Find<Button>(quote, "BT_OK").PerformClick());
             Assert.Equal(1L, Scalar("select count(*) from t_mitsu_h"));
@@ -94,7 +94,7 @@ namespace IxsaZa.Tests
             // An amount typed without quantity and price counts as it is.
             Type(grid, 5, 1, "1000");
             Assert.Equal("1,000", grid[5, 1].Value);
-            Assert.Equal("2,256|226|2,482", string.Join("|", new[] { "TB_skei", "TB_zei_sum", "TB_Kin_sum" }.Select(n => Find<TextBox>(quote, n).Text)));
+            Assert.Equal("2,256|226|2,482", Texts(quote, "TB_skei", "TB_zei_sum", "TB_Kin_sum"));
         }
 
         [Fact]
@@ -139,7 +139,7 @@ namespace IxsaZa.Tests
             Answer(() => Find<Button>(quote, "BT_print").PerformClick());
             Answer(() => Find<Button>(quote, "BT_print").PerformClick());
             Assert.Single(pm.MdiChildren, f => f.Name == "Print_Form" && !f.IsDisposed);
-            ReportDocument report = (ReportDocument)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Field(Child(pm, "Print_Form"), "crystalReportViewer1")).ReportSource;
+            ReportDocument report = Printed(pm);
             Assert.IsType<CR_MT01>(report);
             DataTable rows = report.DataSource.Tables["MT01"];
             Assert.Equal(12, rows.Rows.Count);

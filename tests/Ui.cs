@@ -96,6 +96,18 @@ namespace IxsaZa.Tests
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
+        /// <summary>The texts of the named boxes, joined with "|".</summary>
+        protected static string Texts(Form form, params string[] names)
+        {
+            return string.Join("|", names.Select(n => Find<TextBox>(form, n).Text));
+        }
+
+        /// <summary>The report shown in the open print window.</summary>
+        protected static CrystalDecisions.CrystalReports.Engine.ReportDocument Printed(ParentMenu pm)
+        {
+            return (CrystalDecisions.CrystalReports.Engine.ReportDocument)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Field(Child(pm, "Print_Form"), "crystalReportViewer1")).ReportSource;
+        }
+
         /// <summary>Types into a grid cell as the user does: the cell becomes current, then gets the text.</summary>
         protected static void Type(DataGridView grid, int column, int row, string text)
         {
