@@ -130,6 +130,7 @@ namespace IxsaZa
             // 
             this.DT_mitsu_kigen.CalendarFont = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.DT_mitsu_kigen.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.DT_mitsu_kigen.CustomFormat = "yyyy/MM/dd";
             this.DT_mitsu_kigen.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.DT_mitsu_kigen.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.DT_mitsu_kigen.Location = new System.Drawing.Point(100, 156);
@@ -479,6 +480,7 @@ namespace IxsaZa
             // 
             this.DT_mitsu_D.CalendarFont = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.DT_mitsu_D.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.DT_mitsu_D.CustomFormat = "yyyy/MM/dd";
             this.DT_mitsu_D.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.DT_mitsu_D.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.DT_mitsu_D.Location = new System.Drawing.Point(639, 71);

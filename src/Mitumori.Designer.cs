@@ -140,6 +140,7 @@ namespace IxsaZa
             // 
             this.DT_mitsu_D.CalendarFont = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.DT_mitsu_D.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.DT_mitsu_D.CustomFormat = "yyyy/MM/dd";
             this.DT_mitsu_D.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.DT_mitsu_D.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.DT_mitsu_D.Location = new System.Drawing.Point(199, 76);

@@ -149,6 +149,7 @@ namespace IxsaZa
             //
             this.DT_nyukin_D.CalendarFont = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.DT_nyukin_D.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.DT_nyukin_D.CustomFormat = "yyyy/MM/dd";
             this.DT_nyukin_D.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.DT_nyukin_D.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.DT_nyukin_D.Location = new System.Drawing.Point(113, 148);

@@ -103,6 +103,7 @@ namespace IxsaZa
                 // 
                 this.DT_sei_D.CalendarFont = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
                 this.DT_sei_D.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+                this.DT_sei_D.CustomFormat = "yyyy/MM/dd";
                 this.DT_sei_D.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
                 this.DT_sei_D.ImeMode = System.Windows.Forms.ImeMode.Disable;
                 this.DT_sei_D.Location = new System.Drawing.Point(636, 109);
@@ -487,6 +488,7 @@ namespace IxsaZa
                 // 
                 this.DT_pay_kigen.CalendarFont = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
                 this.DT_pay_kigen.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+                this.DT_pay_kigen.CustomFormat = "yyyy/MM/dd";
                 this.DT_pay_kigen.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
                 this.DT_pay_kigen.ImeMode = System.Windows.Forms.ImeMode.Disable;
                 this.DT_pay_kigen.Location = new System.Drawing.Point(97, 164);
