@@ -98,8 +98,6 @@ namespace IxsaZa
             {
                 newForm.Dispose();
                 setActive(newForm.Name);
-                // mtsu_Info is assigned only when this form opens the input form itself, so this
-                // branch relies on that earlier open to have set it.
                 // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
                 mtsu_Info = (Mitsumori_Input)Array.Find(this.MdiParent.MdiChildren, c => c.Name == newForm.Name);
                 mtsu_Info.setNull_MitINfo();
