@@ -51,6 +51,10 @@ namespace IxsaZa
                 {
                     DataManage.SQLiteExecuteNonQuery(sql, con, tran);
                 }
+                // Committed here, so a failed commit is rolled back and reported as well.
+                tran.Commit();
+                tran.Dispose();
+                tran = null;
             }
             catch
             {
@@ -65,6 +69,8 @@ namespace IxsaZa
             }
             finally
             {
+                // By now the try has committed tran or the catch has rolled it back, and both
+                // cleared it.
                 if (tran != null)
                 {
                     tran.Commit();

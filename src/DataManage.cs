@@ -155,10 +155,16 @@ namespace IxsaZa
             DataTable dt = new DataTable();
             SQLiteConnection Connection = SQLiteConnection();
             Connection.Open();
-            SQLiteCommand myCommand = new SQLiteCommand(sql, Connection);
-            SQLiteDataAdapter adpt = new SQLiteDataAdapter(myCommand);
-            adpt.Fill(dt);
-            Connection.Close();
+            try
+            {
+                SQLiteCommand myCommand = new SQLiteCommand(sql, Connection);
+                SQLiteDataAdapter adpt = new SQLiteDataAdapter(myCommand);
+                adpt.Fill(dt);
+            }
+            finally
+            {
+                Connection.Close();
+            }
             return dt;
         }
         #endregion
@@ -186,11 +192,15 @@ namespace IxsaZa
             SQLiteConnection Connection = SQLiteConnection();
 
             Connection.Open();
-            SQLiteCommand myCommand = new SQLiteCommand(sql, Connection);
-            int sqlResult = myCommand.ExecuteNonQuery();
-            Connection.Close();
-
-            return sqlResult;
+            try
+            {
+                SQLiteCommand myCommand = new SQLiteCommand(sql, Connection);
+                return myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
         }
         #endregion
 
@@ -204,11 +214,15 @@ namespace IxsaZa
             DataTable dt = new DataTable();
 
             Connection.Open();
-            SQLiteCommand myCommand = new SQLiteCommand(sql, Connection);
-            int sqlResult = myCommand.ExecuteNonQuery();
-            Connection.Close();
-
-            return sqlResult;
+            try
+            {
+                SQLiteCommand myCommand = new SQLiteCommand(sql, Connection);
+                return myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
         }
         #endregion
 

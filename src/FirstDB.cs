@@ -120,27 +120,28 @@ namespace IxsaZa
                 //m_kintaiに勤怠データをセットする
                 //insert文
                 select_sql = "insert into m_kintai values ("
-                        + ",'001','所定労働日数',0,0),"
-                        + "(,'002','出勤日数',0,0),(,'003','有給日数',0,0),(,'004','有給残日数',0,0),"
-                        + "(,'005','欠勤日数',0,0),(,'006','特別休暇日数',0,0),(,'007','休日出勤日数',0,0),"
-                        + "(,'008','振替代休日数',0,0),(,'009','所定労働時間',1,0),(,'010','実労働時間',1,0),"
-                        + "(,'011','普通残業時間',1,1),(,'012','深夜残業時間',1,1),(,'013','休日出勤時間',1,1),"
-                        + "(,'014','休日深夜残業時間',1,1),(,'015','遅刻早退回数',0,1),(,'016','遅刻早退時間',1,1)";
+                        + "null,'001','所定労働日数',0,0),"
+                        + "(null,'002','出勤日数',0,0),(null,'003','有給日数',0,0),(null,'004','有給残日数',0,0),"
+                        + "(null,'005','欠勤日数',0,0),(null,'006','特別休暇日数',0,0),(null,'007','休日出勤日数',0,0),"
+                        + "(null,'008','振替代休日数',0,0),(null,'009','所定労働時間',1,0),(null,'010','実労働時間',1,0),"
+                        + "(null,'011','普通残業時間',1,1),(null,'012','深夜残業時間',1,1),(null,'013','休日出勤時間',1,1),"
+                        + "(null,'014','休日深夜残業時間',1,1),(null,'015','遅刻早退回数',0,1),(null,'016','遅刻早退時間',1,1)";
                 // Both inserts share one transaction, so either both commit or both roll back.
                 com.CommandText = select_sql;
                 com.ExecuteNonQuery();
                 //m_etcに年末調整還付等データをセットする
                 select_sql = "insert into m_etc values ("
-                    + ",'001','年末調整還付',0,1,1,1,0),"
-                    + "(,'002','年末調整徴収',1,1,0,0,0),(,'003','その他',0,1,1,1,1)";
+                    + "null,'001','年末調整還付',0,1,1,1,0),"
+                    + "(null,'002','年末調整徴収',1,1,0,0,0),(null,'003','その他',0,1,1,1,1)";
                 com.CommandText = select_sql;
                 com.ExecuteNonQuery();
+                // Committed here, so a failed commit is rolled back and passed on as well.
+                tran.Commit();
+                tran = null;
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                // The caller gets no exception. The message stays in this local and the work is
-                // rolled back.
-                System.String error = ex.Message;
+                // The work is rolled back and the exception goes on to the caller.
                 //異常が発生したらロールバックを行う。
                 if (tran != null)
                 {
@@ -148,10 +149,13 @@ namespace IxsaZa
                     tran.Rollback();
                     tran = null;
                 }
+                throw;
             }
             finally
             {
                 //異常が発生しなかったならコミットを行う
+                // By now the try has committed tran or the catch has rolled it back, and both
+                // cleared it.
                 if (tran != null)
                 {
                     tran.Commit();

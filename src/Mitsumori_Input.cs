@@ -222,9 +222,9 @@ namespace IxsaZa
                 DT_mitsu_kigen.Value = workDate.AddDays(14);
                 DT_mitsu_D.Value = workDate;
 
-                // Without a company row the rate stays empty, and the tax steps return early until
-                // one is typed.
-                if (companyInfo != null)
+                // Without a company row, or with its rate left empty, the rate stays empty, and the
+                // tax steps return early until one is typed.
+                if (companyInfo != null && !"".Equals(companyInfo.yobi_1))
                 {
                     TB_zei.Text = string.Format("{0:0.00}", Convert.ToDecimal(companyInfo.yobi_1));
                 }
@@ -442,6 +442,16 @@ namespace IxsaZa
                 if (checkStr.Equals(""))
                 {
                     checkStr = "0";
+                }
+                try
+                {
+                    double.Parse(checkStr);
+                }
+                catch
+                {
+                    MessageBox.Show("入力が正しくありません。", "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
+                    return;
                 }
                 //小数点以下0桁までしか有効としない
                 checkStr = string.Format("{0:#,##0}", Convert.ToDecimal(checkStr));
@@ -664,11 +674,14 @@ namespace IxsaZa
             {
                 return 0;
             }
+            // The double product can land just off a whole number (0.07 × 100 gives
+            // 7.0000000000000009); decimal keeps 15 digits, which drops that before rounding.
+            d_zei = (double)(decimal)d_zei;
             switch (custInfo.hasu)
             {
                 case "0":
-                    // Math.Round sends halves to the even neighbour: 12.5 gives 12, 13.5 gives 14.
-                    d_zei = Math.Round(d_zei);
+                    // Halves go up, as 四捨五入 does: 12.5 gives 13, 13.5 gives 14.
+                    d_zei = Math.Round(d_zei, MidpointRounding.AwayFromZero);
                     break;
                 case "1":
                     d_zei = Math.Floor(d_zei);
@@ -826,7 +839,7 @@ namespace IxsaZa
             TextBox wTb = (TextBox)sender;
 
             #region 総合計を再計算する
-            if (!"".Equals(TB_skei.Text))
+            if (!"".Equals(TB_skei.Text) && !"".Equals(TB_zei.Text))
             {
                 double sumKesnereZei = double.Parse(TB_zei.Text) * getSumKazei();
 
@@ -908,6 +921,8 @@ namespace IxsaZa
 
             SQLiteConnection conn = DataManage.SQLiteConnection();
             SQLiteTransaction tran = null;
+            // A failed save puts this back, so a rolled-back new quote stays new.
+            string mt_no = TB_mt_no.Text;
             try
             {
                 conn.Open();
@@ -1036,20 +1051,28 @@ namespace IxsaZa
                     cmd = DataManage.setPara(cmd, dummyP);
                     cmd.ExecuteNonQuery();            
                 }
+                // Committed here, so a failed commit is rolled back and reported as well.
+                tran.Commit();
+                tran.Dispose();
+                tran = null;
             }
             catch (Exception caugh)
             {
-                tran.Rollback();
-                tran.Dispose();
-                // Cleared so the finally block does not commit after the rollback.
-                tran = null;
+                if (tran != null)
+                {
+                    tran.Rollback();
+                    tran.Dispose();
+                    // Cleared so the finally block does not commit after the rollback.
+                    tran = null;
+                }
+                TB_mt_no.Text = mt_no;
                 MessageBox.Show(caugh.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             finally
             {
-                // tran is non-null here only when no exception was caught, so the commit runs just
-                // on success.
+                // By now the try has committed tran or the catch has rolled it back, and both
+                // cleared it.
                 if (tran != null)
                 {
                     tran.Commit();

@@ -394,6 +394,11 @@ namespace IxsaZa
                         object[] paraValue2 = { mt_no };
                         com = DataManage.setPara(com, paraValue2);
                         com.ExecuteNonQuery();
+                        // Committed before the row leaves the list, so a failed commit is rolled
+                        // back and reported instead.
+                        tran.Commit();
+                        tran.Dispose();
+                        tran = null;
 
 
                         //見積情報リストから削除する。
@@ -404,11 +409,14 @@ namespace IxsaZa
                     catch (Exception er)
                     {
                         //異常が発生したらロールバックを行う。
-                        tran.Rollback();
-                        // Clearing tran here keeps the finally block from committing after a
-                        // rollback.
-                        tran.Dispose();
-                        tran = null;
+                        if (tran != null)
+                        {
+                            tran.Rollback();
+                            // Clearing tran here keeps the finally block from committing after a
+                            // rollback.
+                            tran.Dispose();
+                            tran = null;
+                        }
                         MessageBox.Show(er.Message + "データファイルに異常が発生しました。", "異常"
                             , MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -417,8 +425,8 @@ namespace IxsaZa
                         //異常が発生しなかったならコミットを行う
                         if (tran != null)
                         {
-                            // The commit happens only when the try ran without a failure and tran
-                            // is still set.
+                            // By now the try has committed tran or the catch has rolled it back,
+                            // and both cleared it.
                             tran.Commit();
                             tran.Dispose();
                         }

@@ -221,6 +221,10 @@ namespace IxsaZa
                     cmd = DataManage.setPara(cmd, info);
                 }
                 cmd.ExecuteNonQuery();
+                // Committed before the message, so a failed commit is rolled back and reported.
+                tran.Commit();
+                tran.Dispose();
+                tran = null;
                 MessageBox.Show("反映しました。", "完了", MessageBoxButtons.OK, MessageBoxIcon.None);
             }
             catch
@@ -236,8 +240,8 @@ namespace IxsaZa
             }
             finally
             {
-                // Reached with a live transaction only when nothing threw, so the commit happens
-                // only on success.
+                // By now the try has committed tran or the catch has rolled it back, and both
+                // cleared it.
                 if (tran != null)
                 {
                     tran.Commit();
@@ -294,9 +298,17 @@ namespace IxsaZa
         {
             TextBox tbox = (TextBox)sender;
             if ("".Equals(tbox.Text)) return;
+            // The key filter lets through a second point, and pasted text is not filtered.
+            decimal rate;
+            if (!decimal.TryParse(tbox.Text, out rate))
+            {
+                MessageBox.Show("入力が正しくありません。", "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                tbox.Text = "";
+                return;
+            }
              // Drops trailing zeros and keeps up to three decimals. For example, "0.10" becomes
              // "0.1" and "8" stays "8".
-             tbox.Text = String.Format("{0:0.###}", Convert.ToDecimal(tbox.Text));
+             tbox.Text = String.Format("{0:0.###}", rate);
         }
     }
 }

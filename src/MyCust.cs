@@ -85,7 +85,8 @@ namespace IxsaZa
         }
 
         /// <summary>
-        /// Returns false and shows why when quotes or invoices refer to the selected customer.
+        /// Returns false and shows why when quotes or invoices refer to the selected customer, or
+        /// when they cannot be counted.
         /// </summary>
         private bool chk_Sikyu()
         {
@@ -137,7 +138,8 @@ namespace IxsaZa
             catch (Exception mE)
             {
                 MessageBox.Show(mE.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-
+                // Without the counts the delete is not allowed.
+                return false;
             }
             finally
             {
@@ -234,7 +236,11 @@ namespace IxsaZa
                                          };
                         cmd = DataManage.setPara(cmd, paras);
                         cmd.ExecuteNonQuery();
-                        // The row leaves the list only after the delete statement has run.
+                        // Committed here, so a failed commit is rolled back and reported instead.
+                        trans.Commit();
+                        trans.Dispose();
+                        trans = null;
+                        // The row leaves the list only after the delete has been committed.
                         listView1.Items.Remove(lis);
 
                         MessageBox.Show("削除しました。", "削除完了", MessageBoxButtons.OK, MessageBoxIcon.None);
@@ -242,8 +248,8 @@ namespace IxsaZa
                     }
                     catch (Exception MEx)
                     {
-                        // After a rollback trans is set to null, so the finally block commits only
-                        // when the delete succeeded.
+                        // After a rollback trans is set to null, so the finally block does not
+                        // commit it.
                         if (trans != null)
                         {
                             trans.Rollback();
@@ -255,6 +261,8 @@ namespace IxsaZa
                     }
                     finally
                     {
+                        // By now the try has committed trans or the catch has rolled it back, and
+                        // both cleared it.
                         if (trans != null)
                         {
                             trans.Commit();

@@ -158,6 +158,10 @@ namespace IxsaZa
                 cmd.CommandText = sql;
                 cmd = DataManage.setPara(cmd, info);
                 cmd.ExecuteNonQuery();
+                // Committed here, so a failed commit is rolled back and reported as well.
+                tran.Commit();
+                tran.Dispose();
+                tran = null;
             }
             catch
             {
@@ -172,6 +176,8 @@ namespace IxsaZa
             }
             finally
             {
+                // By now the try has committed tran or the catch has rolled it back, and both
+                // cleared it.
                 if (tran != null)
                 {
                     tran.Commit();

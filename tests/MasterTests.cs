@@ -38,15 +38,23 @@ namespace IxsaZa.Tests
             Assert.Single(lv.Items);
             Assert.Equal("2", lv.Items[0].Text);
 
-            // A double-click loads the customer into the open entry form; a save updates it.
+            // A double-click loads the customer into the open entry form; a save updates it. The
+            // list is opened again first, so it is not the one that opened the entry form.
             Find<Button>(list, "BT_Insert").PerformClick();
             Assert.Equal("", Find<TextBox>(entry, "TB_cust_name").Text);
+            list.Close();
+            list = Open(pm, "CUST", "MyCust");
+            Find<TextBox>(list, "TB_Campany").Text = "佐藤";
+            Find<Button>(list, "BT_serch").PerformClick();
+            lv = Find<ListView>(list, "listView1");
             lv.Items[0].Selected = true;
             Call(lv, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
             Assert.Equal("佐藤商事", Find<TextBox>(entry, "TB_cust_name").Text);
             Assert.Equal(2, Find<ComboBox>(entry, "DL_hasu").SelectedIndex);
             Assert.True(Find<TextBox>(entry, "TB_cust_id").ReadOnly);
             Find<TextBox>(entry, "TB_tel").Text = "03-1111";
+            Assert.Equal(new[] { Error }, WhileRead(() => Answer(() => Find<Button>(entry, "BT_OK").PerformClick())));
+            Assert.Equal("", Scalar("select tel from m_cust where cust_id = '2'"));
             Answer(() => Find<Button>(entry, "BT_OK").PerformClick());
             Assert.Equal("03-1111", Scalar("select tel from m_cust where cust_id = '2'"));
             Assert.Equal(2L, Scalar("select count(*) from m_cust"));
@@ -59,6 +67,8 @@ namespace IxsaZa.Tests
             Assert.Equal(new[] { "既に見積データがあります。削除できません。" }, Answer(() => Find<Button>(list, "BT_del").PerformClick()));
             lv.Items[0].Selected = false;
             lv.Items[1].Selected = true;
+            Assert.EndsWith(Error, WhileRead(() => Answer(() => Find<Button>(list, "BT_del").PerformClick()))[1]);
+            Assert.Equal(2, lv.Items.Count);
             Assert.Equal(new[] { "削除します。よろしいですか？", "削除しました。" }, Answer(() => Find<Button>(list, "BT_del").PerformClick()));
             Assert.Equal(1L, Scalar("select count(*) from m_cust"));
             Exec("delete from t_mitsu_h");
@@ -113,6 +123,19 @@ namespace IxsaZa.Tests
             Find<TextBox>(company, "TB_Campany").Text = "自社2";
             Assert.Equal(new[] { "反映しました。" }, Answer(() => Find<Button>(company, "BT_OK").PerformClick()));
             Assert.Equal("A001|自社2|0", string.Join("|", Rows("select company_id, company_name, prt_flg from m_company").Rows[0].ItemArray));
+
+            // A rate with two points is refused when the box is left, and the box is cleared.
+            company = Open(pm, "COMPANY", "MyCompany");
+            TextBox rate = Find<TextBox>(company, "TB_zei");
+            rate.Text = "0.1.0";
+            Assert.Equal(new[] { "入力が正しくありません。" }, Answer(() => Leave(rate)));
+            Assert.Equal("", rate.Text);
+
+            // A save whose commit fails is reported as failed, and the row keeps its old values.
+            rate.Text = "0.1";
+            Find<TextBox>(company, "TB_Campany").Text = "自社3";
+            Assert.Equal(new[] { "データファイルに異常が発生しました。" }, WhileRead(() => Answer(() => Find<Button>(company, "BT_OK").PerformClick())));
+            Assert.Equal("自社2|0.08", string.Join("|", Rows("select company_name, yobi_1 from m_company").Rows[0].ItemArray));
         }
     }
 }

@@ -95,6 +95,20 @@ namespace IxsaZa.Tests
             Type(grid, 5, 1, "1000");
             Assert.Equal("1,000", grid[5, 1].Value);
             Assert.Equal("2,256|226|2,482", Texts(quote, "TB_skei", "TB_zei_sum", "TB_Kin_sum"));
+
+            // 四捨五入 rounds a half up: 0.10 of 2,245 is 224.5.
+            cust.SelectedIndex = 0;
+            Type(grid, 3, 0, "1245");
+            Assert.Equal("2,245|225|2,470", Texts(quote, "TB_skei", "TB_zei_sum", "TB_Kin_sum"));
+
+            // A company saved without a rate leaves the rate empty, and no tax is worked out.
+            quote.Close();
+            Exec("update m_company set yobi_1 = ''");
+            quote = NewQuote(pm);
+            Assert.Equal("", Find<TextBox>(quote, "TB_zei").Text);
+            Type(Find<DataGridView>(quote, "DGV_mitsumo"), 5, 0, "1000");
+            Leave(Find<TextBox>(quote, "TB_nebiki"));
+            Assert.Equal("1,000|", Texts(quote, "TB_skei", "TB_zei_sum"));
         }
 
         [Fact]
@@ -123,6 +137,37 @@ namespace IxsaZa.Tests
             Assert.Equal(0L, Scalar("select count(*) from t_mitsu_h where mt_no = 7"));
             Assert.Equal(0L, Scalar("select count(*) from t_mitsu_d where mt_no = 7"));
             Assert.Equal(2L, Scalar("select count(*) from t_mitsu_h"));
+        }
+
+        [Fact]
+        public void FailedSaveKeepsTheQuoteNewAndFailedDeleteKeepsItListed()
+        {
+            NewData(true, "1,山田商店,0");
+            ParentMenu pm = Start();
+            Form quote = NewQuote(pm);
+            Type(Find<DataGridView>(quote, "DGV_mitsumo"), 5, 0, "1000");
+            Button ok = Find<Button>(quote, "BT_OK");
+
+            // A line that cannot be written rolls the new quote back, and it stays new.
+            Exec("create trigger no_lines before insert on t_mitsu_d begin select raise(abort, 'no lines'); end");
+            Assert.EndsWith(Error, Answer(() => ok.PerformClick()).Single());
+            Assert.Equal("", Find<TextBox>(quote, "TB_mt_no").Text);
+            Exec("drop trigger no_lines");
+            Assert.Equal(new[] { "反映しました。" }, Answer(() => ok.PerformClick()));
+            Assert.Equal(12L, Scalar("select count(*) from t_mitsu_h join t_mitsu_d using (mt_no)"));
+
+            // A data file that cannot be opened, or a commit that cannot finish, is reported.
+            Find<TextBox>(quote, "TB_kenmei").Text = "工事";
+            Fails(ok, 0);
+            Assert.Equal("", Scalar("select ken_mei from t_mitsu_h"));
+
+            Form list = Child(pm, "Mitumori");
+            Find<Button>(list, "BT_serch").PerformClick();
+            ListView lv = Find<ListView>(list, "listView1");
+            lv.Items[0].Selected = true;
+            Fails(Find<Button>(list, "BT_del"), 1);
+            Assert.Single(lv.Items);
+            Assert.Equal(1L, Scalar("select count(*) from t_mitsu_h"));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,6 +17,9 @@ namespace IxsaZa.Tests
     /// </summary>
     public abstract class Ui : IDisposable
     {
+        /// <summary>What the forms show when the data file fails; some put the exception's message first.</summary>
+        protected const string Error = "データファイルに異常が発生しました。";
+
         protected readonly string DataFile = Path.Combine(Path.GetTempPath(), "ixsaza-" + Guid.NewGuid().ToString("N") + ".db");
         private readonly List<Form> opened = new List<Form>();
 
@@ -64,6 +68,39 @@ namespace IxsaZa.Tests
         protected static object Scalar(string sql)
         {
             return Rows(sql).Rows[0][0];
+        }
+
+        /// <summary>
+        /// Runs the action while another connection holds a read on the data file: a save can
+        /// write, but its commit fails as the file is locked.
+        /// </summary>
+        protected static List<string> WhileRead(Func<List<string>> action)
+        {
+            using (SQLiteConnection other = DataManage.SQLiteConnection())
+            {
+                other.Open();
+                using (SQLiteTransaction read = other.BeginTransaction(IsolationLevel.ReadCommitted))
+                {
+                    new SQLiteCommand("select count(*) from m_company", other, read).ExecuteScalar();
+                    return action();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clicks the button with the data file in a folder that does not exist, then while its
+        /// commit cannot finish. Each time the box at the given place, the last one shown, reports
+        /// the data file error.
+        /// </summary>
+        protected void Fails(Button button, int box)
+        {
+            DataManage.DataSource = Path.Combine(DataFile + ".gone", "data.db");
+            List<string> texts = Answer(() => button.PerformClick());
+            DataManage.DataSource = DataFile;
+            texts.AddRange(WhileRead(() => Answer(() => button.PerformClick())));
+            Assert.Equal(2 * box + 2, texts.Count);
+            Assert.EndsWith(Error, texts[box]);
+            Assert.EndsWith(Error, texts.Last());
         }
 
         /// <summary>Starts the program as Program.Main does, but without its message loop.</summary>
