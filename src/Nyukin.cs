@@ -265,6 +265,11 @@ namespace IxsaZa
                         objPara = new object[] { Nk_no };
                         cmd = DataManage.setPara(cmd, objPara);
                         cmd.ExecuteNonQuery();
+                        // Committed before the row leaves the list, so a failed commit is rolled
+                        // back and reported instead.
+                        tran.Commit();
+                        tran.Dispose();
+                        tran = null;
 
 
                         // 削除完了の表示
@@ -279,14 +284,18 @@ namespace IxsaZa
                     }
                     catch (Exception ex)
                     {
-                        tran.Rollback();
-                        tran.Dispose();
-                        tran = null;
+                        if (tran != null)
+                        {
+                            tran.Rollback();
+                            tran.Dispose();
+                            tran = null;
+                        }
                         MessageBox.Show(ex.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
-                        // Commits only when no exception has cleared tran.
+                        // By now the try has committed tran or the catch has rolled it back, and
+                        // both cleared it.
                         if (tran != null)
                         {
                             tran.Commit();

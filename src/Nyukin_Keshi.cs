@@ -367,7 +367,14 @@ namespace IxsaZa
                 // An empty box counts as 0, so the sum below never parses an empty string.
                 TC_Text = "0";
             }
-            TC.Text = string.Format("{0:#,##0}", Convert.ToDecimal(TC_Text));
+            // Leave runs before Validating, which refuses text that is no number ("1-2", pasted
+            // text), so such text is left as it is.
+            decimal value;
+            if (!decimal.TryParse(TC_Text, out value))
+            {
+                return;
+            }
+            TC.Text = string.Format("{0:#,##0}", value);
             // Total received = carry-over + deposit + offset + adjustment. For example, 10,000 +
             // 50,000 + 0 + (-500) = 59,500.
             int sum_nykn = int.Parse(TB_zen_zan.Text.Replace(",", ""))
@@ -503,6 +510,8 @@ namespace IxsaZa
 
             SQLiteConnection currentConnection = DataManage.SQLiteConnection();
             SQLiteTransaction trans = null;
+            // A failed save puts this back, so a rolled-back new payment stays new.
+            string nk_no = TB_NK_no.Text;
             try
             {
                 //トランザクションを開始する
@@ -582,14 +591,22 @@ namespace IxsaZa
                         sqlcmd.ExecuteNonQuery();
                     }
                 }
+                // Committed here, so a failed commit is rolled back and reported as well.
+                trans.Commit();
+                trans.Dispose();
+                trans = null;
 
             }
             catch (Exception ex)
             {
                 // The transaction is cleared here so the finally block does not commit it.
-                trans.Rollback();
-                trans.Dispose();
-                trans = null;
+                if (trans != null)
+                {
+                    trans.Rollback();
+                    trans.Dispose();
+                    trans = null;
+                }
+                TB_NK_no.Text = nk_no;
                 MessageBox.Show(ex.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -598,8 +615,8 @@ namespace IxsaZa
                 //トランザクションをコミットする
                 if (trans != null)
                 {
-                    // Reached with a live transaction only when no exception occurred, because the
-                    // catch block clears it.
+                    // By now the try has committed trans or the catch has rolled it back, and
+                    // both cleared it.
                     trans.Commit();
                     trans.Dispose();
                 }

@@ -276,20 +276,29 @@ namespace IxsaZa
                         cmd.CommandText = "delete from t_sei_d where sei_no = ?";
                         cmd = DataManage.setPara(cmd, para);
                         cmd.ExecuteNonQuery();
+                        // Committed before the row leaves the list, so a failed commit is rolled
+                        // back and reported instead.
+                        trans.Commit();
+                        trans.Dispose();
+                        trans = null;
                         listView1.Items.Remove(item);
                         MessageBox.Show("削除しました。", "削除完了", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
                     catch (Exception ex)
                     {
-                        // Setting trans to null here means the finally block commits only when
-                        // both deletes succeeded.
-                        trans.Rollback();
-                        trans.Dispose();
-                        trans = null;
+                        // Setting trans to null here keeps the finally block from committing it.
+                        if (trans != null)
+                        {
+                            trans.Rollback();
+                            trans.Dispose();
+                            trans = null;
+                        }
                         MessageBox.Show(ex.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
+                        // By now the try has committed trans or the catch has rolled it back, and
+                        // both cleared it.
                         if (trans != null)
                         {
                             trans.Commit();

@@ -61,7 +61,7 @@ namespace IxsaZa
                 // Defaults are applied only when no invoice number is shown.
                 DT_sei_D.Value = DateTime.Today;
                 //消費税
-                if (companyInfo != null) 
+                if (companyInfo != null && !"".Equals(companyInfo.yobi_1)) 
                 {
                     // yobi_1 holds the company's default rate, shown with two decimals, e.g. "0.1"
                     // becomes "0.10".
@@ -754,13 +754,15 @@ namespace IxsaZa
                 return 0;
             }
 
+            // The double product can land just off a whole number (0.07 × 100 gives
+            // 7.0000000000000009); decimal keeps 15 digits, which drops that before rounding.
+            d_zei = (double)(decimal)d_zei;
             //0-四捨五入／1-切り捨て／2-切り上げ
             switch (custInfo.hasu)
             {
                 case "0":
-                    // Math.Round uses banker's rounding by default, so 1,234.5 becomes 1,234 and
-                    // 1,235.5 becomes 1,236.
-                    d_zei = Math.Round(d_zei);
+                    // Halves go up, so 1,234.5 becomes 1,235 and 1,235.5 becomes 1,236.
+                    d_zei = Math.Round(d_zei, MidpointRounding.AwayFromZero);
                     break;
                 case "1":
                     // For example, 1,234.5 gives 1,234.
@@ -1078,6 +1080,16 @@ namespace IxsaZa
                 {
                     value = "0";
                 }
+                try
+                {
+                    double.Parse(value);
+                }
+                catch
+                {
+                    MessageBox.Show("入力が正しくありません。", "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
+                    return;
+                }
                 value = String.Format("{0:#,##0}", Convert.ToDecimal(value));
                 // The limit is 11 formatted characters: 999,999,999 passes and 1,000,000,000 (13)
                 // is rejected.
@@ -1312,7 +1324,7 @@ namespace IxsaZa
         {
             TextBox TB = (TextBox)sender;
 
-            if (!"".Equals(TB_skei.Text))
+            if (!"".Equals(TB_skei.Text) && !"".Equals(TB_zei.Text))
             {
                 double zei = Double.Parse(TB_zei.Text) * getSumKazei();
                 zei = getS_zei(zei);
@@ -1416,6 +1428,8 @@ namespace IxsaZa
 
             SQLiteConnection conn = DataManage.SQLiteConnection();
             SQLiteTransaction sqliteTransaction = null;
+            // A failed save puts this back, so a rolled-back new invoice stays new.
+            String old_sei_no = TB_sei_no.Text;
 
             try
             {
@@ -1512,21 +1526,29 @@ namespace IxsaZa
                     cmd = DataManage.setPara(cmd, para);
                     cmd.ExecuteNonQuery();
                 }
+                // Committed here, so a failed commit is rolled back and reported as well.
+                sqliteTransaction.Commit();
+                sqliteTransaction.Dispose();
+                sqliteTransaction = null;
 
 
             }
             catch (Exception e)
             {
-                sqliteTransaction.Rollback();
-                sqliteTransaction.Dispose();
-                sqliteTransaction = null;
+                if (sqliteTransaction != null)
+                {
+                    sqliteTransaction.Rollback();
+                    sqliteTransaction.Dispose();
+                    sqliteTransaction = null;
+                }
+                TB_sei_no.Text = old_sei_no;
                 MessageBox.Show(e.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             finally
             {
-                // Commit runs here only when the try block finished. The catch rolls back and sets
-                // the transaction to null first, so a failed save never reaches Commit.
+                // By now the try has committed the transaction or the catch has rolled it back,
+                // and both cleared it.
                 if (sqliteTransaction != null)
                 {
                     sqliteTransaction.Commit();

@@ -63,6 +63,15 @@ namespace IxsaZa.Tests
             Assert.Equal("部材|2.5|1,000|True|2,500", string.Join("|", new[] { 0, 1, 3, 4, 5 }.Select(c => grid[c, 0].Value)));
             Answer(() => Find<Button>(invoice, "BT_OK").PerformClick());
             Assert.Equal(1L, Scalar("select count(*) from t_sei_h"));
+
+            // A list opened again, which did not open the invoice, loads a row into it.
+            list.Close();
+            list = Open(pm, "SEIKYU", "Seikyu");
+            Find<Button>(list, "BT_serch").PerformClick();
+            lv = Find<ListView>(list, "listView1");
+            lv.Items[0].Selected = true;
+            Call(lv, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+            Assert.Same(invoice, Child(pm, "Seikyu_Input"));
         }
 
         [Fact]
@@ -85,9 +94,22 @@ namespace IxsaZa.Tests
 
             Type(grid, 5, 1, "1000");
             Assert.Equal("2,256|225|2,481", Texts(invoice, "TB_skei", "TB_zei_sum", "TB_Kin_sum"));
+            // 四捨五入 rounds a half up: 0.10 of 2,245 is 224.5.
+            Find<ComboBox>(invoice, "DL_cust_id").SelectedIndex = 0;
+            Type(grid, 3, 0, "1245");
+            Assert.Equal("2,245|225|2,470", Texts(invoice, "TB_skei", "TB_zei_sum", "TB_Kin_sum"));
             Type(grid, 5, 0, "");
             Type(grid, 5, 1, "");
             Assert.Equal(new[] { "明細を入力してください。" }, Answer(() => Find<Button>(invoice, "BT_OK").PerformClick()));
+
+            // A company saved without a rate leaves the rate empty, and no tax is worked out.
+            invoice.Close();
+            Exec("update m_company set yobi_1 = ''");
+            invoice = NewInvoice(pm);
+            Assert.Equal("", Find<TextBox>(invoice, "TB_zei").Text);
+            Type(Find<DataGridView>(invoice, "DGV_mitsumo"), 5, 0, "1000");
+            Leave(Find<TextBox>(invoice, "TB_nebiki"));
+            Assert.Equal("1,000|", Texts(invoice, "TB_skei", "TB_zei_sum"));
         }
 
         [Fact]
@@ -124,13 +146,47 @@ namespace IxsaZa.Tests
             Assert.Equal("1|みずほ　本店|普通　123", string.Join("|", new[] { "koza_prt_flg", "koza_bkname", "koza_no" }.Select(c => report.DataSource.Tables["MT01"].Rows[0][c])));
             Assert.Equal(DBNull.Value, Scalar("select up_date from t_sei_h"));
 
-            // A new invoice in the same window is unlocked and saved when printed.
+            // A new invoice in the same window is unlocked and saved when printed, also from a list
+            // opened again, which did not open the window.
+            list.Close();
+            list = Open(pm, "SEIKYU", "Seikyu");
             Find<Button>(list, "BT_Insert").PerformClick();
             Assert.True(Find<Button>(invoice, "BT_OK").Enabled);
             Assert.False(Find<Label>(invoice, "LB_nk_FLG").Visible);
             Answer(() => Find<Button>(invoice, "BT_print").PerformClick());
             Assert.Equal(2L, Scalar("select count(*) from t_sei_h"));
             Assert.Equal("000004", Find<TextBox>(invoice, "TB_sei_no").Text);
+        }
+
+        [Fact]
+        public void FailedSaveKeepsTheInvoiceNewAndFailedDeleteKeepsItListed()
+        {
+            NewData(true, "1,山田商店,0");
+            ParentMenu pm = Start();
+            Form invoice = NewInvoice(pm);
+            Type(Find<DataGridView>(invoice, "DGV_mitsumo"), 5, 0, "1000");
+            Button ok = Find<Button>(invoice, "BT_OK");
+
+            // A line that cannot be written rolls the new invoice back, and it stays new.
+            Exec("create trigger no_lines before insert on t_sei_d begin select raise(abort, 'no lines'); end");
+            Assert.EndsWith(Error, Answer(() => ok.PerformClick()).Single());
+            Assert.Equal("", Find<TextBox>(invoice, "TB_sei_no").Text);
+            Exec("drop trigger no_lines");
+            Assert.Equal(new[] { "反映しました。" }, Answer(() => ok.PerformClick()));
+            Assert.Equal(12L, Scalar("select count(*) from t_sei_h join t_sei_d using (sei_no)"));
+
+            // A data file that cannot be opened, or a commit that cannot finish, is reported.
+            Find<TextBox>(invoice, "TB_kenmei").Text = "工事";
+            Fails(ok, 0);
+            Assert.Equal("", Scalar("select ken_mei from t_sei_h"));
+
+            Form list = Child(pm, "Seikyu");
+            Find<Button>(list, "BT_serch").PerformClick();
+            ListView lv = Find<ListView>(list, "listView1");
+            lv.Items[0].Selected = true;
+            Fails(Find<Button>(list, "BT_del"), 1);
+            Assert.Single(lv.Items);
+            Assert.Equal(1L, Scalar("select count(*) from t_sei_h"));
         }
 
         [Fact]

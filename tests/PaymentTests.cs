@@ -63,7 +63,10 @@ namespace IxsaZa.Tests
             Assert.Equal("1|3500|500", string.Join("|", Rows("select cust_id, nk_kin, kin_zan from t_nyukin").Rows[0].ItemArray));
             Assert.Equal("1:1:1,2:1:1,3:0:,4:1:9", string.Join(",", Rows("select sei_no || ':' || comp_flg || ':' || nk_no from t_sei_h order by sei_no").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
 
-            // The next payment carries the 500 over; a negative remainder is refused.
+            // The next payment carries the 500 over; a negative remainder is refused. The list is
+            // opened again, so it is not the one that opened the entry form.
+            list.Close();
+            list = Open(pm, "NYUKIN", "Nyukin");
             AddInvoice(5, "1", today, 3000);
             Find<Button>(list, "BT_Insert").PerformClick();
             Assert.Equal("000005", grid[0, 0].Value);
@@ -72,6 +75,9 @@ namespace IxsaZa.Tests
             Tick(grid, 0);
             Assert.Equal("1,500|3,000|-1,500", Texts(pay, "TB_sum_nyukin", "TB_sum_keshi", "TB_keshi_zan"));
             Assert.Equal(new[] { "消込できません。" }, Answer(() => Find<Button>(pay, "BT_OK").PerformClick()));
+            // Text that is no number is left as it is when the box is left, and Validating refuses it.
+            Amount(pay, "TB_chousei", "1-2");
+            Assert.Equal(new[] { "入力が正しくありません。" }, Answer(() => Call(Find<TextBox>(pay, "TB_chousei"), "OnValidating", new System.ComponentModel.CancelEventArgs())));
             Amount(pay, "TB_chousei", "-500");
             Amount(pay, "TB_nyukin", "3000");
             Assert.Equal("0", Find<TextBox>(pay, "TB_keshi_zan").Text);
@@ -79,6 +85,8 @@ namespace IxsaZa.Tests
             Assert.Equal("3000|-500|0", string.Join("|", Rows("select nk_kin, chosei, kin_zan from t_nyukin where nk_no = 2").Rows[0].ItemArray));
 
             // Reopened, the first payment shows the invoices it cleared; unticking one reopens it.
+            list.Close();
+            list = Open(pm, "NYUKIN", "Nyukin");
             Find<Button>(list, "BT_serch").PerformClick();
             ListView lv = Find<ListView>(list, "listView1");
             lv.Items.Cast<ListViewItem>().First(i => i.Text == "1").Selected = true;
@@ -90,6 +98,40 @@ namespace IxsaZa.Tests
             Answer(() => Find<Button>(pay, "BT_OK").PerformClick());
             Assert.Equal("0:", string.Join("|", Rows("select comp_flg || ':' || nk_no from t_sei_h where sei_no = 2").Rows[0].ItemArray));
             Assert.Equal("2500", Scalar("select kin_zan from t_nyukin where nk_no = 1").ToString());
+        }
+
+        [Fact]
+        public void FailedSaveKeepsThePaymentNewAndFailedDeleteKeepsItListed()
+        {
+            NewData(true, "1,山田商店,0");
+            AddInvoice(1, "1", DateTime.Today.ToString("yyyyMMdd"), 1000);
+            ParentMenu pm = Start();
+            Form list = Open(pm, "NYUKIN", "Nyukin");
+            Find<Button>(list, "BT_Insert").PerformClick();
+            Form pay = Child(pm, "Nyukin_Keshi");
+            Amount(pay, "TB_nyukin", "1000");
+            Tick(Find<DataGridView>(pay, "DGV_nyukin"), 0);
+            Button ok = Find<Button>(pay, "BT_OK");
+
+            // An invoice that cannot be cleared rolls the new payment back, and it stays new.
+            Exec("create trigger no_clear before update on t_sei_h begin select raise(abort, 'no clear'); end");
+            Assert.EndsWith(Error, Answer(() => ok.PerformClick()).Single());
+            Assert.Equal("", Find<TextBox>(pay, "TB_NK_no").Text);
+            Exec("drop trigger no_clear");
+            Assert.Equal(new[] { "反映しました。" }, Answer(() => ok.PerformClick()));
+            Assert.Equal("1|1", string.Join("|", Rows("select count(*), comp_flg from t_nyukin join t_sei_h using (nk_no)").Rows[0].ItemArray));
+
+            // A data file that cannot be opened, or a commit that cannot finish, is reported.
+            Find<TextBox>(pay, "TB_memo").Text = "メモ";
+            Fails(ok, 0);
+            Assert.Equal("", Scalar("select note from t_nyukin"));
+
+            Find<Button>(list, "BT_serch").PerformClick();
+            ListView lv = Find<ListView>(list, "listView1");
+            lv.Items[0].Selected = true;
+            Fails(Find<Button>(list, "BT_del"), 1);
+            Assert.Single(lv.Items);
+            Assert.Equal(1L, Scalar("select count(*) from t_nyukin"));
         }
 
         [Fact]
