@@ -102,9 +102,9 @@ namespace IxsaZa.Tests
             Type(grid, 5, 1, "");
             Assert.Equal(new[] { "明細を入力してください。" }, Answer(() => Find<Button>(invoice, "BT_OK").PerformClick()));
 
-            // A company saved without a rate leaves the rate empty, and no tax is worked out.
+            // Without a company row the rate is empty, and no tax is worked out.
             invoice.Close();
-            Exec("update m_company set yobi_1 = ''");
+            Exec("delete from m_company");
             invoice = NewInvoice(pm);
             Assert.Equal("", Find<TextBox>(invoice, "TB_zei").Text);
             Type(Find<DataGridView>(invoice, "DGV_mitsumo"), 5, 0, "1000");
@@ -177,14 +177,15 @@ namespace IxsaZa.Tests
 
             // A data file that cannot be opened, or a commit that cannot finish, is reported.
             Find<TextBox>(invoice, "TB_kenmei").Text = "工事";
-            Fails(ok, 0);
+            Missing(ok, 0);
+            Locked(ok, 0);
             Assert.Equal("", Scalar("select ken_mei from t_sei_h"));
 
             Form list = Child(pm, "Seikyu");
             Find<Button>(list, "BT_serch").PerformClick();
             ListView lv = Find<ListView>(list, "listView1");
             lv.Items[0].Selected = true;
-            Fails(Find<Button>(list, "BT_del"), 1);
+            Locked(Find<Button>(list, "BT_del"), 1);
             Assert.Single(lv.Items);
             Assert.Equal(1L, Scalar("select count(*) from t_sei_h"));
         }

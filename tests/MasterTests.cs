@@ -53,7 +53,7 @@ namespace IxsaZa.Tests
             Assert.Equal(2, Find<ComboBox>(entry, "DL_hasu").SelectedIndex);
             Assert.True(Find<TextBox>(entry, "TB_cust_id").ReadOnly);
             Find<TextBox>(entry, "TB_tel").Text = "03-1111";
-            Assert.Equal(new[] { Error }, WhileRead(() => Answer(() => Find<Button>(entry, "BT_OK").PerformClick())));
+            Locked(Find<Button>(entry, "BT_OK"), 0);
             Assert.Equal("", Scalar("select tel from m_cust where cust_id = '2'"));
             Answer(() => Find<Button>(entry, "BT_OK").PerformClick());
             Assert.Equal("03-1111", Scalar("select tel from m_cust where cust_id = '2'"));
@@ -67,7 +67,7 @@ namespace IxsaZa.Tests
             Assert.Equal(new[] { "既に見積データがあります。削除できません。" }, Answer(() => Find<Button>(list, "BT_del").PerformClick()));
             lv.Items[0].Selected = false;
             lv.Items[1].Selected = true;
-            Assert.EndsWith(Error, WhileRead(() => Answer(() => Find<Button>(list, "BT_del").PerformClick()))[1]);
+            Locked(Find<Button>(list, "BT_del"), 1);
             Assert.Equal(2, lv.Items.Count);
             Assert.Equal(new[] { "削除します。よろしいですか？", "削除しました。" }, Answer(() => Find<Button>(list, "BT_del").PerformClick()));
             Assert.Equal(1L, Scalar("select count(*) from m_cust"));
@@ -134,7 +134,7 @@ namespace IxsaZa.Tests
             // A save whose commit fails is reported as failed, and the row keeps its old values.
             rate.Text = "0.1";
             Find<TextBox>(company, "TB_Campany").Text = "自社3";
-            Assert.Equal(new[] { "データファイルに異常が発生しました。" }, WhileRead(() => Answer(() => Find<Button>(company, "BT_OK").PerformClick())));
+            Locked(Find<Button>(company, "BT_OK"), 0);
             Assert.Equal("自社2|0.08", string.Join("|", Rows("select company_name, yobi_1 from m_company").Rows[0].ItemArray));
         }
     }

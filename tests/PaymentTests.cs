@@ -123,13 +123,13 @@ namespace IxsaZa.Tests
 
             // A data file that cannot be opened, or a commit that cannot finish, is reported.
             Find<TextBox>(pay, "TB_memo").Text = "メモ";
-            Fails(ok, 0);
+            Locked(ok, 0);
             Assert.Equal("", Scalar("select note from t_nyukin"));
 
             Find<Button>(list, "BT_serch").PerformClick();
             ListView lv = Find<ListView>(list, "listView1");
             lv.Items[0].Selected = true;
-            Fails(Find<Button>(list, "BT_del"), 1);
+            Missing(Find<Button>(list, "BT_del"), 1);
             Assert.Single(lv.Items);
             Assert.Equal(1L, Scalar("select count(*) from t_nyukin"));
         }

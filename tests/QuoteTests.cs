@@ -101,9 +101,9 @@ namespace IxsaZa.Tests
             Type(grid, 3, 0, "1245");
             Assert.Equal("2,245|225|2,470", Texts(quote, "TB_skei", "TB_zei_sum", "TB_Kin_sum"));
 
-            // A company saved without a rate leaves the rate empty, and no tax is worked out.
+            // Without a company row the rate is empty, and no tax is worked out.
             quote.Close();
-            Exec("update m_company set yobi_1 = ''");
+            Exec("delete from m_company");
             quote = NewQuote(pm);
             Assert.Equal("", Find<TextBox>(quote, "TB_zei").Text);
             Type(Find<DataGridView>(quote, "DGV_mitsumo"), 5, 0, "1000");
@@ -158,14 +158,16 @@ namespace IxsaZa.Tests
 
             // A data file that cannot be opened, or a commit that cannot finish, is reported.
             Find<TextBox>(quote, "TB_kenmei").Text = "工事";
-            Fails(ok, 0);
+            Missing(ok, 0);
+            Locked(ok, 0);
             Assert.Equal("", Scalar("select ken_mei from t_mitsu_h"));
 
             Form list = Child(pm, "Mitumori");
             Find<Button>(list, "BT_serch").PerformClick();
             ListView lv = Find<ListView>(list, "listView1");
             lv.Items[0].Selected = true;
-            Fails(Find<Button>(list, "BT_del"), 1);
+            Missing(Find<Button>(list, "BT_del"), 1);
+            Locked(Find<Button>(list, "BT_del"), 1);
             Assert.Single(lv.Items);
             Assert.Equal(1L, Scalar("select count(*) from t_mitsu_h"));
         }

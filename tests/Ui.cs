@@ -71,10 +71,22 @@ namespace IxsaZa.Tests
         }
 
         /// <summary>
-        /// Runs the action while another connection holds a read on the data file: a save can
-        /// write, but its commit fails as the file is locked.
+        /// Clicks the button with the data file in a folder that does not exist, so it cannot be
+        /// opened. The box at the given place, the last one shown, reports the data file error.
         /// </summary>
-        protected static List<string> WhileRead(Func<List<string>> action)
+        protected void Missing(Button button, int box)
+        {
+            DataManage.DataSource = Path.Combine(DataFile + ".gone", "data.db");
+            Reports(Answer(() => button.PerformClick()), box);
+            DataManage.DataSource = DataFile;
+        }
+
+        /// <summary>
+        /// Clicks the button while another connection holds a read on the data file, so a save can
+        /// write but not commit. The box at the given place, the last one shown, reports the data
+        /// file error.
+        /// </summary>
+        protected static void Locked(Button button, int box)
         {
             using (SQLiteConnection other = DataManage.SQLiteConnection())
             {
@@ -82,25 +94,15 @@ namespace IxsaZa.Tests
                 using (SQLiteTransaction read = other.BeginTransaction(IsolationLevel.ReadCommitted))
                 {
                     new SQLiteCommand("select count(*) from m_company", other, read).ExecuteScalar();
-                    return action();
+                    Reports(Answer(() => button.PerformClick()), box);
                 }
             }
         }
 
-        /// <summary>
-        /// Clicks the button with the data file in a folder that does not exist, then while its
-        /// commit cannot finish. Each time the box at the given place, the last one shown, reports
-        /// the data file error.
-        /// </summary>
-        protected void Fails(Button button, int box)
+        private static void Reports(List<string> texts, int box)
         {
-            DataManage.DataSource = Path.Combine(DataFile + ".gone", "data.db");
-            List<string> texts = Answer(() => button.PerformClick());
-            DataManage.DataSource = DataFile;
-            texts.AddRange(WhileRead(() => Answer(() => button.PerformClick())));
-            Assert.Equal(2 * box + 2, texts.Count);
+            Assert.Equal(box + 1, texts.Count);
             Assert.EndsWith(Error, texts[box]);
-            Assert.EndsWith(Error, texts.Last());
         }
 
         /// <summary>Starts the program as Program.Main does, but without its message loop.</summary>
