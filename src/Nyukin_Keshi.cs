@@ -555,7 +555,7 @@ namespace IxsaZa
                     sqlcmd.CommandText = "SELECT LAST_INSERT_ROWID() FROM t_nyukin";
                     object result = sqlcmd.ExecuteScalar();
                     // Setting the number here links the invoice updates below to this payment, and
-                    // makes the next OK run the UPDATE branch.
+                    // once saved makes the next OK run the UPDATE branch.
                     TB_NK_no.Text = result.ToString();
                 }
 

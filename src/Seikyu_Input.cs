@@ -1486,7 +1486,7 @@ namespace IxsaZa
                     sei_no = ob.ToString();
 
                     // Showing the new number makes later saves from this form update the same
-                    // invoice instead of inserting again.
+                    // invoice instead of inserting again, once this save is committed.
                     TB_sei_no.Text = String.Format("{0:000000}", int.Parse(sei_no)); 
                 }
                 else
