@@ -1056,7 +1056,7 @@ namespace IxsaZa
                 tran.Dispose();
                 tran = null;
             }
-            catch (Exception caugh)
+            catch (Exception ex)
             {
                 if (tran != null)
                 {
@@ -1066,7 +1066,7 @@ namespace IxsaZa
                     tran = null;
                 }
                 TB_mt_no.Text = mt_no;
-                MessageBox.Show(caugh.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             finally
@@ -1261,9 +1261,9 @@ namespace IxsaZa
                     ii++;
                 }
             }
-            catch (Exception caugh)
+            catch (Exception ex)
             {
-                MessageBox.Show(caugh.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message + "データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

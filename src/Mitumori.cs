@@ -406,7 +406,7 @@ namespace IxsaZa
                         MessageBox.Show("削除しました。", "削除完了"
                             , MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
-                    catch (Exception er)
+                    catch (Exception ex)
                     {
                         //異常が発生したらロールバックを行う。
                         if (tran != null)
@@ -417,7 +417,7 @@ namespace IxsaZa
                             tran.Dispose();
                             tran = null;
                         }
-                        MessageBox.Show(er.Message + "データファイルに異常が発生しました。", "異常"
+                        MessageBox.Show(ex.Message + "データファイルに異常が発生しました。", "異常"
                             , MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally

@@ -135,9 +135,9 @@ namespace IxsaZa
 
 
             }
-            catch (Exception mE)
+            catch (Exception ex)
             {
-                MessageBox.Show(mE.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // Without the counts the delete is not allowed.
                 return false;
             }
@@ -177,9 +177,9 @@ namespace IxsaZa
                     flg = true;
                 }
             }
-            catch (Exception mE)
+            catch (Exception ex)
             {
-                MessageBox.Show(mE.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
             }
             finally
@@ -246,7 +246,7 @@ namespace IxsaZa
                         MessageBox.Show("削除しました。", "削除完了", MessageBoxButtons.OK, MessageBoxIcon.None);
 
                     }
-                    catch (Exception MEx)
+                    catch (Exception ex)
                     {
                         // After a rollback trans is set to null, so the finally block does not
                         // commit it.
@@ -256,7 +256,7 @@ namespace IxsaZa
                             trans.Dispose();
                             trans = null;
                         }
-                        MessageBox.Show(MEx.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(ex.Message+"データファイルに異常が発生しました。", "異常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                     }
                     finally
