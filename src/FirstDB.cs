@@ -101,7 +101,7 @@ namespace IxsaZa
         {
             // Inserts into m_kintai and m_etc, which the FirstDa list does not create, so those
             // tables must already exist.
-            string select_sql = "";
+            string insert_sql = "";
             //sqlite取得
             SQLiteConnection con = DataManage.SQLiteConnection();
             //トランザクション
@@ -119,7 +119,7 @@ namespace IxsaZa
 
                 //m_kintaiに勤怠データをセットする
                 //insert文
-                select_sql = "insert into m_kintai values ("
+                insert_sql = "insert into m_kintai values ("
                         + "null,'001','所定労働日数',0,0),"
                         + "(null,'002','出勤日数',0,0),(null,'003','有給日数',0,0),(null,'004','有給残日数',0,0),"
                         + "(null,'005','欠勤日数',0,0),(null,'006','特別休暇日数',0,0),(null,'007','休日出勤日数',0,0),"
@@ -127,13 +127,13 @@ namespace IxsaZa
                         + "(null,'011','普通残業時間',1,1),(null,'012','深夜残業時間',1,1),(null,'013','休日出勤時間',1,1),"
                         + "(null,'014','休日深夜残業時間',1,1),(null,'015','遅刻早退回数',0,1),(null,'016','遅刻早退時間',1,1)";
                 // Both inserts share one transaction, so either both commit or both roll back.
-                com.CommandText = select_sql;
+                com.CommandText = insert_sql;
                 com.ExecuteNonQuery();
                 //m_etcに年末調整還付等データをセットする
-                select_sql = "insert into m_etc values ("
+                insert_sql = "insert into m_etc values ("
                     + "null,'001','年末調整還付',0,1,1,1,0),"
                     + "(null,'002','年末調整徴収',1,1,0,0,0),(null,'003','その他',0,1,1,1,1)";
-                com.CommandText = select_sql;
+                com.CommandText = insert_sql;
                 com.ExecuteNonQuery();
                 // Committed here, so a failed commit is rolled back and passed on as well.
                 tran.Commit();

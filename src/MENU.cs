@@ -191,12 +191,12 @@ namespace IxsaZa
         /// </summary>
         private void setActive(string FormName)
         {
-            Form[] KForm = this.MdiParent.MdiChildren;
-            foreach (Form xx in KForm)
+            Form[] childFrms = this.MdiParent.MdiChildren;
+            foreach (Form frm in childFrms)
             {
-                if (xx.Name == FormName)
+                if (frm.Name == FormName)
                 {
-                    xx.Activate();
+                    frm.Activate();
                 }
             }
         }

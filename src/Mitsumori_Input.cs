@@ -109,7 +109,7 @@ namespace IxsaZa
 
             string strQuery;
             strQuery = "select * from m_cust where cust_id = ?";
-            string[] dummyP = { cust_id };
+            string[] paras = { cust_id };
             SQLiteDataReader reader = null;
             SQLiteConnection conn = DataManage.SQLiteConnection();
 
@@ -120,7 +120,7 @@ namespace IxsaZa
                 SQLiteCommand cmdQuery = new SQLiteCommand(conn);
 
                 cmdQuery.CommandText = strQuery;
-                cmdQuery = DataManage.setPara(cmdQuery, dummyP);
+                cmdQuery = DataManage.setPara(cmdQuery, paras);
 
                 reader = cmdQuery.ExecuteReader();
                 if (reader.Read())
@@ -245,26 +245,26 @@ namespace IxsaZa
             DataRowView oDr = (DataRowView)DL_cust_id.Items[DL_cust_id.SelectedIndex];
             // NAME is the ID right-aligned to width four plus two spaces, so the name starts at
             // index 6: "  12  Name" gives "Name". This holds for IDs of up to four characters.
-            string dummyStr = oDr["NAME"].ToString();
+            string name = oDr["NAME"].ToString();
             //得意先ＩＤの後のスペースを除く
-            TB_cust_name.Text = dummyStr.Substring(6);
+            TB_cust_name.Text = name.Substring(6);
             TB_cust_name.SelectionStart = 0;
             TB_cust_name.Focus();
 
-            string dummyID = oDr["ID"].ToString();
-            getCustInfo(dummyID);
+            string cust_id = oDr["ID"].ToString();
+            getCustInfo(cust_id);
 
             #region 総合計を再計算する
             // The new customer may use another rounding code, so tax and total are recomputed.
             if (!"".Equals(TB_skei.Text) && !"".Equals(TB_zei.Text))
             {
-                double sumKesnereZei = double.Parse(TB_zei.Text) * getSumKazei();
+                double zei = double.Parse(TB_zei.Text) * getSumKazei();
 
-                //対象内検土税計算コード
-                sumKesnereZei = getS_zei(sumKesnereZei);
+                //消費税端数処理
+                zei = getS_zei(zei);
 
-                TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)sumKesnereZei);
-                setGoukei(double.Parse(TB_skei.Text), sumKesnereZei);
+                TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)zei);
+                setGoukei(double.Parse(TB_skei.Text), zei);
             }
             #endregion
         }
@@ -487,7 +487,7 @@ namespace IxsaZa
                     string checkStr = dgv.CurrentCell.FormattedValue.ToString();
 
                     string suryoStr = "";
-                    string tankaName = "";
+                    string tankaStr = "";
 
                     if (dgv[1, e.RowIndex].Value != null)
                     {
@@ -495,7 +495,7 @@ namespace IxsaZa
                     }
                     if (dgv[3, e.RowIndex].Value != null)
                     {
-                        tankaName = dgv[3, e.RowIndex].Value.ToString();
+                        tankaStr = dgv[3, e.RowIndex].Value.ToString();
                     }
 
                     decimal mitsuKin = 0.0M;
@@ -503,9 +503,9 @@ namespace IxsaZa
                     // The amount is set only when both quantity and price are present;
                     // decimal.Parse accepts the group commas, so 2.5 × "1,000" gives "2,500".
                     // Otherwise the amount keeps its value.
-                    if (!"".Equals(suryoStr) && !"".Equals(tankaName))
+                    if (!"".Equals(suryoStr) && !"".Equals(tankaStr))
                     {
-                        mitsuKin = decimal.Parse(suryoStr) * decimal.Parse(tankaName);
+                        mitsuKin = decimal.Parse(suryoStr) * decimal.Parse(tankaStr);
                         dgv[5, e.RowIndex].Value = string.Format("{0:#,##0}", mitsuKin);
                         cal_Kin();
                     }
@@ -527,11 +527,11 @@ namespace IxsaZa
                 if (e.ColumnIndex == 5)
                 {
                     DataGridView dgv = (DataGridView)sender;
-                    string kinName = "";
+                    string kinStr = "";
 
                     if (dgv[e.ColumnIndex, e.RowIndex].Value != null)
                     {
-                        kinName = dgv[e.ColumnIndex, e.RowIndex].Value.ToString();
+                        kinStr = dgv[e.ColumnIndex, e.RowIndex].Value.ToString();
                     }
 
                     string checkStr = dgv.CurrentCell.FormattedValue.ToString();
@@ -539,7 +539,7 @@ namespace IxsaZa
                     // This goes on only when the stored value matches what the current cell shows.
                     // An amount written by the quantity or price branch while another cell is
                     // current stops here whenever they differ; that branch calls cal_Kin itself.
-                    if (!kinName.Equals(checkStr))
+                    if (!kinStr.Equals(checkStr))
                     {
                         return;
                     }
@@ -615,13 +615,13 @@ namespace IxsaZa
                 return;
             }
 
-            double sumKesnereZei = double.Parse(TB_zei.Text) * sumKazei;
+            double zei = double.Parse(TB_zei.Text) * sumKazei;
 
-            //対象内検土税計算コード
-            sumKesnereZei = getS_zei(sumKesnereZei);
+            //消費税端数処理
+            zei = getS_zei(zei);
 
-            TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)sumKesnereZei);
-            setGoukei(double.Parse(TB_skei.Text), sumKesnereZei);
+            TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)zei);
+            setGoukei(double.Parse(TB_skei.Text), zei);
         }
 
         //明細金額の合計額
@@ -751,13 +751,13 @@ namespace IxsaZa
             #region 総合計を再計算する
             if (!"".Equals(TB_skei.Text))
             {
-                double sumKesnereZei = double.Parse(wTb.Text) * getSumKazei();
+                double zei = double.Parse(wTb.Text) * getSumKazei();
 
-                //対象内検土税計算コード
-                sumKesnereZei = getS_zei(sumKesnereZei);
+                //消費税端数処理
+                zei = getS_zei(zei);
 
-                TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)sumKesnereZei);
-                setGoukei(double.Parse(TB_skei.Text), sumKesnereZei);
+                TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)zei);
+                setGoukei(double.Parse(TB_skei.Text), zei);
             }
             #endregion
             // Trailing zeros drop, so "0.080" shows as "0.08".
@@ -773,7 +773,7 @@ namespace IxsaZa
         /// </summary>
         private void TB_skei_TextChanged(object sender, EventArgs e)
         {
-            double sumCost = 0;
+            double zei = 0;
             string wKeiStr = "";
             if (!"".Equals(TB_skei.Text) && !"".Equals(TB_zei.Text))
             {
@@ -784,13 +784,13 @@ namespace IxsaZa
                 //税率または小計が空白の場合
                 return;
             }
-            sumCost = double.Parse(TB_zei.Text) * getSumKazei();
+            zei = double.Parse(TB_zei.Text) * getSumKazei();
 
-            //対象内検土税計算コード
-            sumCost = getS_zei(sumCost);
+            //消費税端数処理
+            zei = getS_zei(zei);
 
-            TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)sumCost);
-            setGoukei(double.Parse(wKeiStr), sumCost);
+            TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)zei);
+            setGoukei(double.Parse(wKeiStr), zei);
         }
         /// <summary>
         /// Sums the ticked rows that have an amount. The cast comes before the empty check, so
@@ -841,13 +841,13 @@ namespace IxsaZa
             #region 総合計を再計算する
             if (!"".Equals(TB_skei.Text) && !"".Equals(TB_zei.Text))
             {
-                double sumKesnereZei = double.Parse(TB_zei.Text) * getSumKazei();
+                double zei = double.Parse(TB_zei.Text) * getSumKazei();
 
-                //対象内検土税計算コード
-                sumKesnereZei = getS_zei(sumKesnereZei);
+                //消費税端数処理
+                zei = getS_zei(zei);
 
-                TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)sumKesnereZei);
-                setGoukei(double.Parse(TB_skei.Text), sumKesnereZei);
+                TB_zei_sum.Text = string.Format("{0:#,##0}", (Decimal)zei);
+                setGoukei(double.Parse(TB_skei.Text), zei);
             }
             #endregion
 
@@ -943,7 +943,7 @@ namespace IxsaZa
                     // The order must match the placeholders above. Dates go out as yyyyMMdd, which
                     // getMituInfo parses back with ParseExact. Amounts lose their group commas,
                     // "12,500" to "12500".
-                    string[] dummyP = { DT_mitsu_D.Value.ToString("yyyyMMdd")
+                    string[] paras = { DT_mitsu_D.Value.ToString("yyyyMMdd")
                               , si_row["ID"].ToString()
                               , TB_cust_name.Text
                               , TB_kenmei.Text
@@ -960,14 +960,14 @@ namespace IxsaZa
                               , DateTime.Now.ToShortDateString() };
                     #endregion
                         cmd.CommandText = strQuery;
-                        cmd = DataManage.setPara(cmd, dummyP);
+                        cmd = DataManage.setPara(cmd, paras);
                 }
                 else
                 {
                     #region 更新
                     // These are the same fifteen values as the insert, with the quote number last
                     // for the WHERE clause.
-                    string[] dummyP = { DT_mitsu_D.Value.ToString("yyyyMMdd")
+                    string[] paras = { DT_mitsu_D.Value.ToString("yyyyMMdd")
                               , si_row["ID"].ToString()
                               , TB_cust_name.Text
                               , TB_kenmei.Text
@@ -985,7 +985,7 @@ namespace IxsaZa
                               , TB_mt_no.Text };
                     #endregion
                         cmd.CommandText = strQuery;
-                        cmd = DataManage.setPara(cmd, dummyP);
+                        cmd = DataManage.setPara(cmd, paras);
                 }
 
                 cmd.ExecuteNonQuery();
@@ -1036,7 +1036,7 @@ namespace IxsaZa
                             + "Values ( "
                             + "?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 
-                    string[] dummyP = { ss_mtno
+                    string[] paras = { ss_mtno
                               , ii.ToString()
 	                          , DGV_mitsumo.Rows[ii].Cells[0].Value == null ? "" : DGV_mitsumo.Rows[ii].Cells[0].Value.ToString() // （商品名）
 		                      , DGV_mitsumo.Rows[ii].Cells[1].Value == null ? "" : DGV_mitsumo.Rows[ii].Cells[1].Value.ToString().Replace(",", "") // （数量）
@@ -1048,7 +1048,7 @@ namespace IxsaZa
 	                          , DateTime.Now.ToShortDateString() };
                     #endregion			          
                     cmd.CommandText = strQuery;
-                    cmd = DataManage.setPara(cmd, dummyP);
+                    cmd = DataManage.setPara(cmd, paras);
                     cmd.ExecuteNonQuery();            
                 }
                 // Committed here, so a failed commit is rolled back and reported as well.

@@ -360,21 +360,21 @@ namespace IxsaZa
         /// </summary>
         private void TB_nyukin_Leave(object sender, EventArgs e)
         {
-            TextBox TC = (TextBox)sender;
-            string TC_Text = TC.Text;
-            if ("".Equals(TC_Text))
+            TextBox TB = (TextBox)sender;
+            string text = TB.Text;
+            if ("".Equals(text))
             {
                 // An empty box counts as 0, so the sum below never parses an empty string.
-                TC_Text = "0";
+                text = "0";
             }
             // Leave runs before Validating, which refuses text that is no number ("1-2", pasted
             // text), so such text is left as it is.
             decimal value;
-            if (!decimal.TryParse(TC_Text, out value))
+            if (!decimal.TryParse(text, out value))
             {
                 return;
             }
-            TC.Text = string.Format("{0:#,##0}", value);
+            TB.Text = string.Format("{0:#,##0}", value);
             // Total received = carry-over + deposit + offset + adjustment. For example, 10,000 +
             // 50,000 + 0 + (-500) = 59,500.
             int sum_nykn = int.Parse(TB_zen_zan.Text.Replace(",", ""))
@@ -427,20 +427,20 @@ namespace IxsaZa
 
             //消込金額のチェック
             //フラグのチェック
-            bool KFL = false;
+            bool keshi_flg = false;
             for (int j = 0; j < DGV_nyukin.Rows.Count; j++)
             {
                 if (DGV_nyukin[3, j].Value != null)
                 {
                     if ((bool)DGV_nyukin[3, j].Value)
                     {
-                        KFL = true;
+                        keshi_flg = true;
                         break;
                     }
                 }
             }
 
-            if (!KFL)
+            if (!keshi_flg)
             {
                 // Answering Yes returns at once and skips the remainder check below.
                 DialogResult result = MessageBox.Show("消込が入力されていません。よろしいですか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

@@ -45,12 +45,12 @@ namespace IxsaZa
         }
         private void setActive(string FormName)
         {
-            Form[] KForm = this.MdiParent.MdiChildren;
-            foreach (Form xx in KForm)
+            Form[] childFrms = this.MdiParent.MdiChildren;
+            foreach (Form frm in childFrms)
             {
-                if (xx.Name == FormName)
+                if (frm.Name == FormName)
                 {
-                    xx.Activate();
+                    frm.Activate();
                 }
             }
         }
@@ -168,13 +168,13 @@ namespace IxsaZa
                     //件名
                     item.SubItems.Add(reader["ken_mei"].ToString());
                     //請求金額
-                    Font c = new Font("ＭＳ ゴシック", 12);
-                    Color bc= Color.FromArgb(223, 251, 255);
+                    Font newFont = new Font("ＭＳ ゴシック", 12);
+                    Color backColor = Color.FromArgb(223, 251, 255);
                     // Per-subitem colour and font are only drawn while this flag is false.
                     item.UseItemStyleForSubItems = false;   
                     // Adds thousands separators, e.g. 1234567 gives "1,234,567". A zero amount
                     // gives an empty string with "#,###".
-                    item.SubItems.Add(String.Format("{0:#,###}",decimal.Parse(k_kin)),Color.Black,bc,c);
+                    item.SubItems.Add(String.Format("{0:#,###}",decimal.Parse(k_kin)),Color.Black,backColor,newFont);
                     item.UseItemStyleForSubItems = true;
                     string tanto_name = reader["tanto_name"].ToString();
                     // Removes the label prefixes so only the person's name is shown.

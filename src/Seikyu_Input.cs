@@ -115,7 +115,7 @@ namespace IxsaZa
                 return;
             }
             
-            string sql = TB_mt_no.Text.Trim();
+            string mt_no = TB_mt_no.Text.Trim();
             SQLiteDataReader dr = null;
 
             SQLiteConnection conn = DataManage.SQLiteConnection();
@@ -124,14 +124,14 @@ namespace IxsaZa
             {
                 // Parsing to int drops leading zeros, e.g. "000042" becomes "42", and puts only
                 // digits into the query text. Non-numeric input throws into the catch below.
-                int num = int.Parse(sql);
-                sql = num.ToString();
+                int num = int.Parse(mt_no);
+                mt_no = num.ToString();
 
                 conn.Open();
                 SQLiteCommand cmd = new SQLiteCommand(conn);
                 // Two statements run in one command. The first result is the header, and
                 // NextResult moves to the details ordered by md_no.
-                cmd.CommandText = "select * from t_mitsu_h where mt_no = " + sql + "; select * from t_mitsu_d where mt_no = " + sql + " order by md_no;";
+                cmd.CommandText = "select * from t_mitsu_h where mt_no = " + mt_no + "; select * from t_mitsu_d where mt_no = " + mt_no + " order by md_no;";
                 dr = cmd.ExecuteReader();
 
                 if (dr.Read())
@@ -143,7 +143,7 @@ namespace IxsaZa
                     TB_kenmei.Text = dr["ken_mei"].ToString();
                     TB_zei.Text = dr["zei_ritu"].ToString();
                     // Shows the number padded to six digits, e.g. 42 becomes "000042".
-                    TB_mt_no.Text = String.Format("{0:000000}", int.Parse(sql));
+                    TB_mt_no.Text = String.Format("{0:000000}", int.Parse(mt_no));
 
                     if ("1".Equals(dr["tanto_prt"].ToString()))
                     {
@@ -1439,10 +1439,10 @@ namespace IxsaZa
                 //請求ヘッダの保存
                 SQLiteCommand cmd = conn.CreateCommand();
 
-                String cheked = "0";
+                String tanto_prt = "0";
                 if (CB_PrintBk.Checked)
                 {
-                    cheked = "1";
+                    tanto_prt = "1";
                 }
 
                 DataRowView drv = (DataRowView)DL_cust_id.Items[DL_cust_id.SelectedIndex];
@@ -1455,7 +1455,7 @@ namespace IxsaZa
                     // e.g. "12,345" is saved as "12345". Dates are saved as yyyyMMdd, while
                     // up_date uses the current culture's short date format.
                     object[] para = { DT_sei_D.Value.ToString("yyyyMMdd"), drv["ID"].ToString(), TB_cust_name.Text, TB_kenmei.Text, DT_pay_kigen.Value.ToString("yyyyMMdd"),
-                                  TB_zei.Text, cheked, TB_tanto.Text, TB_skei.Text.Replace(",",""), TB_zei_sum.Text.Replace(",",""), TB_nebiki.Text.Replace(",",""), 
+                                  TB_zei.Text, tanto_prt, TB_tanto.Text, TB_skei.Text.Replace(",",""), TB_zei_sum.Text.Replace(",",""), TB_nebiki.Text.Replace(",",""), 
                                   TB_Kin_sum.Text.Replace(",",""), TB_memo.Text, TB_mt_no.Text, DateTime.Now.ToShortDateString() };
 
                     cmd.CommandText = sql;
@@ -1466,7 +1466,7 @@ namespace IxsaZa
                     // Same values as the insert, with the invoice number appended for the WHERE
                     // clause.
                     object[] para = { DT_sei_D.Value.ToString("yyyyMMdd"), drv["ID"].ToString(), TB_cust_name.Text, TB_kenmei.Text, DT_pay_kigen.Value.ToString("yyyyMMdd"),
-                                  TB_zei.Text, cheked, TB_tanto.Text, TB_skei.Text.Replace(",",""), TB_zei_sum.Text.Replace(",",""), TB_nebiki.Text.Replace(",",""),
+                                  TB_zei.Text, tanto_prt, TB_tanto.Text, TB_skei.Text.Replace(",",""), TB_zei_sum.Text.Replace(",",""), TB_nebiki.Text.Replace(",",""),
                                   TB_Kin_sum.Text.Replace(",",""), TB_memo.Text, TB_mt_no.Text, DateTime.Now.ToShortDateString(), TB_sei_no.Text };
 
                     cmd.CommandText = sql;
@@ -1482,8 +1482,8 @@ namespace IxsaZa
                     // LAST_INSERT_ROWID returns the rowid of the last insert on this connection,
                     // here the new header. That rowid is used as sei_no.
                     cmd.CommandText = "SELECT LAST_INSERT_ROWID() FROM t_sei_h";
-                    object ob = cmd.ExecuteScalar();
-                    sei_no = ob.ToString();
+                    object lastId = cmd.ExecuteScalar();
+                    sei_no = lastId.ToString();
 
                     // Showing the new number makes later saves from this form update the same
                     // invoice instead of inserting again, once this save is committed.
@@ -1632,7 +1632,7 @@ namespace IxsaZa
             String kouza = kouzaName + companyInfo.kouza;
             // koza_stname receives companyInfo.yobi_2; the branch name stname is already joined
             // into bkname.
-            String yobi1 = companyInfo.yobi_2;
+            String koza_meigi = companyInfo.yobi_2;
 
             String tanto_prt = "";
             String tanto = "";
@@ -1711,7 +1711,7 @@ namespace IxsaZa
                 }
                 dr["koza_bkname"] = bkname;
                 dr["koza_no"] = kouza;
-                dr["koza_stname"] = yobi1;
+                dr["koza_stname"] = koza_meigi;
                 dr["cmp_tanto_prt"] = tanto_prt;
                 dr["cmp_tanto_name"] = tanto;
                 dr["cmp_tel"] = comp_tel;

@@ -6,6 +6,6 @@ namespace IxsaZa
     public class Uliate_info
     {
         public string cust_id;
-        public decimal sum_nk;
+        public decimal zen_zan;
     }
 }

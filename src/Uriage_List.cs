@@ -455,7 +455,7 @@ namespace IxsaZa
                 {
                     uliate = new Uliate_info();
                     uliate.cust_id = dr["cust_id"].ToString();
-                    uliate.sum_nk = decimal.Parse(dr["zen_zan"].ToString());
+                    uliate.zen_zan = decimal.Parse(dr["zen_zan"].ToString());
                     uliList.Add(uliate);
                 }
                 dr.NextResult();
@@ -516,7 +516,7 @@ namespace IxsaZa
             {
                 if (uli.cust_id.Equals(cust_id))
                 {
-                    return uli.sum_nk;
+                    return uli.zen_zan;
                 }
             }
             return 0;
@@ -536,7 +536,7 @@ namespace IxsaZa
                 if (uli.cust_id.Equals(cust_id))
                 {
                     FLG = true;
-                    uli.sum_nk = zan_val;
+                    uli.zen_zan = zan_val;
                 }
             }
             // A customer seen for the first time in the range gets a new entry, so later months
@@ -545,7 +545,7 @@ namespace IxsaZa
             {
                 Uliate_info uli = new Uliate_info(); ;
                 uli.cust_id = cust_id;
-                uli.sum_nk = zan_val;
+                uli.zen_zan = zan_val;
                 zanList.Add(uli);
             }
             
