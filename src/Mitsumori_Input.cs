@@ -1155,7 +1155,7 @@ namespace IxsaZa
         /// Resets header fields for a new quote; clearing TB_mt_no makes the next save insert.
         /// Grid, customer and totals are left as they are.
         /// </summary>
-        public void setNull_MitINfo()
+        public void setNull_MitInfo()
         {
             //件名
             TB_kenmei.Text = "";

@@ -100,7 +100,7 @@ namespace IxsaZa
                 setActive(newForm.Name);
                 // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
                 mtsu_Info = (Mitsumori_Input)Array.Find(this.MdiParent.MdiChildren, c => c.Name == newForm.Name);
-                mtsu_Info.setNull_MitINfo();
+                mtsu_Info.setNull_MitInfo();
             }
             //フォームを開かれていない場合
             else
@@ -335,7 +335,7 @@ namespace IxsaZa
         /// </summary>
         /// <param name="status">statusがTrueならそのリストのデザイン保持、falseなら字幕をもとに戻す</param>
         /// <param name="i_index">リストのインデックス</param>
-        private void setListVew(bool status, int i_index)
+        private void setListView(bool status, int i_index)
         {
             listView1.Items[i_index].UseItemStyleForSubItems = status;
         }

@@ -150,7 +150,7 @@ namespace IxsaZa
                 // Resets the open form for a new entry instead of opening a second one.
                 // The open form may have been opened elsewhere (the start, or an earlier list), so it is looked up.
                 nyukinInfo = (Nyukin_Keshi)Array.Find(this.MdiParent.MdiChildren, c => c.Name == w_frm.Name);
-                nyukinInfo.setDefaltInfo();
+                nyukinInfo.setDefaultInfo();
                 return;
             }
 

@@ -312,7 +312,7 @@ namespace IxsaZa
             this.TB_sum_keshi.TabIndex = 70;
             this.TB_sum_keshi.Text = "0";
             this.TB_sum_keshi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.TB_sum_keshi.TextChanged += new System.EventHandler(this.TB_sum_zan_TextChanged);
+            this.TB_sum_keshi.TextChanged += new System.EventHandler(this.TB_sum_keshi_TextChanged);
             //
             // label6
             //

@@ -129,7 +129,7 @@ namespace IxsaZa
         /// <summary>
         /// 入金情報
         /// </summary>
-        public void setDefaltInfo()
+        public void setDefaultInfo()
         {
             // The number is cleared first so the carry-over query takes the customer's latest
             // payment.
@@ -730,7 +730,7 @@ namespace IxsaZa
             TB_keshi_zan.Text = string.Format("{0:#,##0}", (int.Parse(TB_sum_nyukin.Text.Replace(",", "")) - int.Parse(TB_sum_keshi.Text.Replace(",", ""))));
         }
 
-        private void TB_sum_zan_TextChanged(object sender, EventArgs e)
+        private void TB_sum_keshi_TextChanged(object sender, EventArgs e)
         {
             set_nyukinZan();
         }
