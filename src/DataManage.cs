@@ -188,7 +188,6 @@ namespace IxsaZa
         #region public static int SQLiteExecuteNonQuery(string sql)
         public static int SQLiteExecuteNonQuery(string sql)
         {
-            DataTable dt = new DataTable();
             SQLiteConnection Connection = SQLiteConnection();
 
             Connection.Open();
@@ -211,8 +210,6 @@ namespace IxsaZa
         /// </summary>
         public static int SQLiteExecuteNonQuery(string sql, SQLiteConnection Connection)
         {
-            DataTable dt = new DataTable();
-
             Connection.Open();
             try
             {
@@ -233,12 +230,8 @@ namespace IxsaZa
         /// </summary>
         public static int SQLiteExecuteNonQuery(string sql, SQLiteConnection Connection, SQLiteTransaction trans)
         {
-            DataTable dt = new DataTable();
-
             SQLiteCommand myCommand = new SQLiteCommand(sql, Connection, trans);
-            int sqlResult = myCommand.ExecuteNonQuery();
-
-            return sqlResult;
+            return myCommand.ExecuteNonQuery();
         }
         #endregion
     }

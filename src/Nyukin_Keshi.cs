@@ -677,7 +677,7 @@ namespace IxsaZa
         /// <param name="nowRowIndex">現在の行インデックス</param>
         private void cal_Kin(Boolean nowRow, int nowRowIndex)
         {
-            decimal ken = (decimal)0.0;
+            decimal ken = 0.0M;
             for (int i = 0; i < DGV_nyukin.Rows.Count; i++)
             {
                 // Rows without an amount are left out of the sum.
@@ -703,7 +703,7 @@ namespace IxsaZa
         /// </summary>
         private void cal_Kin()
         {
-            decimal ken = (decimal)0.0;
+            decimal ken = 0.0M;
             for (int i = 0; i < DGV_nyukin.Rows.Count; i++)
             {
                 if (DGV_nyukin[2, i].Value != null)

@@ -174,10 +174,8 @@ namespace IxsaZa
                     if (ad.IsFirstRun)
                     {
                         string company = "株式会社サンプル商会";
-                        string home = String.Empty;
-                        home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + @"\販売管理フリー.appref-ms";
-                        string src = String.Empty;
-                        src = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Programs) + @"\" + company + @"\販売管理フリー.appref-ms";
+                        string home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + @"\販売管理フリー.appref-ms";
+                        string src = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Programs) + @"\" + company + @"\販売管理フリー.appref-ms";
                         // Overwrite is true, so a shortcut already on the desktop is replaced.
                         System.IO.File.Copy(src, home, true);
                     }
@@ -296,8 +294,7 @@ namespace IxsaZa
         {
 
             int x, y;
-            Rectangle r = this.ClientRectangle;
-            x = r.Width;
+            x = this.ClientRectangle.Width;
             y = this.ClientRectangle.Height;
 
             if (this.menu != null)

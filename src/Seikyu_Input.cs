@@ -124,8 +124,7 @@ namespace IxsaZa
             {
                 // Parsing to int drops leading zeros, e.g. "000042" becomes "42", and puts only
                 // digits into the query text. Non-numeric input throws into the catch below.
-                int num = int.Parse(mt_no);
-                mt_no = num.ToString();
+                mt_no = int.Parse(mt_no).ToString();
 
                 conn.Open();
                 SQLiteCommand cmd = new SQLiteCommand(conn);
@@ -243,8 +242,7 @@ namespace IxsaZa
 
             try
             {
-                int num = int.Parse(sei_no);
-                sei_no = num.ToString();
+                sei_no = int.Parse(sei_no).ToString();
 
                 conn.Open();
                 SQLiteCommand cmd = new SQLiteCommand(conn);
@@ -892,7 +890,7 @@ namespace IxsaZa
         /// </summary>
         private void cal_Kin()
         {
-            decimal dec = new decimal(0.0);
+            decimal dec = 0.0M;
             for (int i = 0; i < DGV_mitsumo.Rows.Count; i++)
             {
                 if (DGV_mitsumo[5, i].Value != null)
@@ -1136,7 +1134,7 @@ namespace IxsaZa
                         tanka = DGV[3, e.RowIndex].Value.ToString();
                     }
 
-                    decimal kin = new decimal(0.0);
+                    decimal kin = 0.0M;
                     // The amount is recomputed only when both quantity and price are present, e.g.
                     // 3 × 1,500 = 4,500. Clearing either one leaves the previous amount in place.
                     if (!suryo.Equals("") && !tanka.Equals(""))

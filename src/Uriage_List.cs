@@ -543,7 +543,7 @@ namespace IxsaZa
             // find the balance.
             if (!FLG)
             {
-                Uliate_info uli = new Uliate_info(); ;
+                Uliate_info uli = new Uliate_info();
                 uli.cust_id = cust_id;
                 uli.zen_zan = zan_val;
                 zanList.Add(uli);
